@@ -133,7 +133,7 @@ namespace YFGW510Tool
         private int SendCommand(string command, int maxReadTimes, ref string retValue,
             bool needToGet510Status, bool isSecret = false)
         {
-            int retCode = (int)CommonDefine.ReturnCode.SUCCESS;
+            int retCode = ErrorCode.Ret_OK;
 
             // The status probe shares retValue with the command reply; when the write succeeds,
             // the later Read replaces the probe's text, otherwise retValue keeps the probe reply.
@@ -142,7 +142,7 @@ namespace YFGW510Tool
                 retCode = this.Get510Status(ref retValue);
             }
 
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 // Every text command is terminated with a carriage return, and nothing is sent if
                 // the status probe failed.
@@ -152,7 +152,7 @@ namespace YFGW510Tool
                 Logger.Putlog("GUI send:" + (isSecret ? "********" : command) + endCharacter_Send, LogLevel.Detail);
             }
 
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = serialComm.Read(ref retValue, maxReadTimes);
                 Logger.Putlog("GUI receive:" + retValue, LogLevel.Detail);
@@ -172,19 +172,19 @@ namespace YFGW510Tool
         /// </summary>
         public int Get510Status(ref string retValue)
         {
-            int retCode = (int)CommonDefine.ReturnCode.SUCCESS;
+            int retCode = ErrorCode.Ret_OK;
 
             byte[] sendData = command_get510Status;
             retCode = serialComm.Write(sendData);
             // Only the first byte of the request is logged; the trailing carriage return is not
             // shown.
             Logger.Putlog("GUI send:" + sendData[0].ToString(), LogLevel.Detail);
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = serialComm.Read(ref retValue);
                 Logger.Putlog("GUI receive:" + retValue, LogLevel.Detail);
 
-                if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+                if (retCode == ErrorCode.Ret_OK)
                 {
                     retCode = Parse.Parse510Status(retValue);
                 }
@@ -206,12 +206,12 @@ namespace YFGW510Tool
         {
             int retCode = this.LogOut(ref retValue);
 
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = this.SendCommand(passwd, 15, ref retValue, false, true);
             }
 
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseLogIn(retValue);
             }
@@ -227,15 +227,15 @@ namespace YFGW510Tool
         {
             int retCode = this.Get510Status(ref retValue);
 
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS ||
-                retCode == (int)CommonDefine.ReturnCode.STATUS_LOGIN)
+            if (retCode == ErrorCode.Ret_OK ||
+                retCode == ErrorCode.Ret_NeedToReLogIn)
             {
                 byte[] sendData = command_logOut;
                 retCode = serialComm.Write(sendData);
                 Logger.Putlog("GUI send:" + sendData[0].ToString(), LogLevel.Detail);
             }
 
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 // Reads the logout reply so it does not remain unread and get mixed into the
                 // password reply that follows.
@@ -254,10 +254,10 @@ namespace YFGW510Tool
         /// </summary>
         private int SetInit(string commandText, ref string retValue, bool isSecret = false)
         {
-            int retCode = (int)CommonDefine.ReturnCode.SUCCESS;
+            int retCode = ErrorCode.Ret_OK;
 
             retCode = this.SendCommand(commandText, 15, ref retValue, true, isSecret);
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseSetInit(retValue);
             }
@@ -287,24 +287,24 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_getInit, ref temp1);
             retValue = temp1;
 
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = this.SendCommand(command_getLANMac, ref temp2);
                 retValue = temp2;
             }
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = this.SendCommand(command_getWLANMac, ref temp3);
                 retValue = temp3;
             }
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = this.SendCommand(command_getICLMac, ref temp4);
                 retValue = temp4;
             }
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseBackboneIF(ref data, temp1, temp2, temp3, temp4);
             }
@@ -351,7 +351,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(temp1, 15, ref retValue, true, true);
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseChangePwd(retValue);
             }
@@ -371,7 +371,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_getInit, ref retValue);
 
             // パース
-            if(retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if(retCode == ErrorCode.Ret_OK)
             {
                 switch (portType)
                 {
@@ -498,7 +498,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_getInit, ref retValue);
 
             // パース
-            if(retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if(retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseWLANRedundancy(ref data, retValue);
             }
@@ -539,7 +539,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_getInit, ref retValue);
 
             // パース
-            if(retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if(retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseAntenna(ref data, retValue);
             }
@@ -643,14 +643,14 @@ namespace YFGW510Tool
             
             int retCode = this.SendCommand(command_getoptinfo, ref temp1);
             retValue = temp1;
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = this.SendCommand(command_getrevinfo, ref temp2);
                 retValue = temp2;
             }
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseVersionInfor(ref data, temp1, temp2);
             }
@@ -664,7 +664,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_getUsetType, ref retValue);
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseUserType(ref userType, retValue);
             }
@@ -677,7 +677,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_getWorkMode, ref retValue);
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseWorkMode(ref workMode, retValue);
             }
@@ -691,7 +691,7 @@ namespace YFGW510Tool
         /// </summary>
         public int ChangeMode(WorkMode workMode, ref string retValue)
         {
-            int retCode = (int)CommonDefine.ReturnCode.SUCCESS;
+            int retCode = ErrorCode.Ret_OK;
             switch (workMode)
             {
                 case WorkMode.DisplayMode:
@@ -716,7 +716,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_getrevinfo, ref retValue);
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseWLANInfor(ref wlanInfor, retValue);
             }
@@ -740,7 +740,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_initPwd, ref retValue);
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseInitPwd(retValue);
             }
@@ -757,7 +757,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_startBOOTP, ref retValue);
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseStartBOOTP(retValue);
             }
@@ -774,7 +774,7 @@ namespace YFGW510Tool
             int retCode = this.SendCommand(command_save, ref retValue);
 
             // パース
-            if (retCode == (int)CommonDefine.ReturnCode.SUCCESS)
+            if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseSave(retValue);
             }

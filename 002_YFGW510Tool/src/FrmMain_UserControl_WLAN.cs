@@ -69,7 +69,7 @@ namespace YFGW510Tool
             // the items changes what gets written to the device.
             switch (comboBoxBand.SelectedIndex)
             {
-                case (int)BandType.BAND24G:
+                case (int)BandType.Band2_4:
                     comboBoxChannel.Items.Add("Auto");
                     comboBoxChannel.Items.Add("1  2.412GHz");
                     comboBoxChannel.Items.Add("2  2.417GHz");
@@ -86,7 +86,7 @@ namespace YFGW510Tool
                     comboBoxChannel.Items.Add("13 2.472GHz");
                     comboBoxChannel.Items.Add("14 2.484GHz");
                     break;
-                case (int)BandType.BAND5G:
+                case (int)BandType.Band5:
                     comboBoxChannel.Items.Add("Auto");
                     comboBoxChannel.Items.Add("36  5.18GHz");
                     comboBoxChannel.Items.Add("40  5.2GHz");

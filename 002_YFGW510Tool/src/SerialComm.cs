@@ -122,7 +122,9 @@ namespace YFGW510Tool
                     for (var i = 0; i < maxTimesForRead; i++)
                     {
                         Thread.Sleep(200);
-                        var retValue = sp.ReadExisting();
+                        // Mono's ReadExisting waits for data when none has arrived, so it is only
+                        // called once bytes are there; with none the poll counts as empty.
+                        var retValue = (sp.BytesToRead > 0) ? sp.ReadExisting() : "";
                         // An empty poll still uses up one try.
                         if (retValue == "")
                         {
