@@ -52,7 +52,7 @@ namespace YFGW510Tool
             // labelColGain
             // 
             this.labelColGain.AutoSize = true;
-            this.labelColGain.Location = new System.Drawing.Point(240, 54);
+            this.labelColGain.Location = new System.Drawing.Point(190, 54);
             this.labelColGain.Name = "labelColGain";
             this.labelColGain.TabIndex = 0;
             this.labelColGain.Text = "Antenna Gain [dBi]";
@@ -60,7 +60,7 @@ namespace YFGW510Tool
             // labelColLoss
             // 
             this.labelColLoss.AutoSize = true;
-            this.labelColLoss.Location = new System.Drawing.Point(380, 54);
+            this.labelColLoss.Location = new System.Drawing.Point(320, 54);
             this.labelColLoss.Name = "labelColLoss";
             this.labelColLoss.TabIndex = 0;
             this.labelColLoss.Text = "Cable Loss [dB]";
@@ -68,7 +68,7 @@ namespace YFGW510Tool
             // labelColEIRP
             // 
             this.labelColEIRP.AutoSize = true;
-            this.labelColEIRP.Location = new System.Drawing.Point(520, 54);
+            this.labelColEIRP.Location = new System.Drawing.Point(450, 54);
             this.labelColEIRP.Name = "labelColEIRP";
             this.labelColEIRP.TabIndex = 0;
             this.labelColEIRP.Text = "Max EIRP [dBm]";
@@ -76,7 +76,7 @@ namespace YFGW510Tool
             // labelRowISA100
             // 
             this.labelRowISA100.AutoSize = true;
-            this.labelRowISA100.Location = new System.Drawing.Point(60, 94);
+            this.labelRowISA100.Location = new System.Drawing.Point(40, 94);
             this.labelRowISA100.Name = "labelRowISA100";
             this.labelRowISA100.TabIndex = 0;
             this.labelRowISA100.Text = "ISA100.11a";
@@ -85,12 +85,12 @@ namespace YFGW510Tool
             // 
             this.textBoxISA100Gain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxISA100Gain.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxISA100Gain.Location = new System.Drawing.Point(240, 90);
+            this.textBoxISA100Gain.Location = new System.Drawing.Point(190, 90);
             this.textBoxISA100Gain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxISA100Gain.MaxLength = 5;
             this.textBoxISA100Gain.Name = "textBoxISA100Gain";
             this.textBoxISA100Gain.ShortcutsEnabled = false;
-            this.textBoxISA100Gain.Size = new System.Drawing.Size(110, 23);
+            this.textBoxISA100Gain.Size = new System.Drawing.Size(100, 23);
             this.textBoxISA100Gain.TabIndex = 0;
             this.textBoxISA100Gain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -98,12 +98,12 @@ namespace YFGW510Tool
             // 
             this.textBoxISA100Loss.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxISA100Loss.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxISA100Loss.Location = new System.Drawing.Point(380, 90);
+            this.textBoxISA100Loss.Location = new System.Drawing.Point(320, 90);
             this.textBoxISA100Loss.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxISA100Loss.MaxLength = 5;
             this.textBoxISA100Loss.Name = "textBoxISA100Loss";
             this.textBoxISA100Loss.ShortcutsEnabled = false;
-            this.textBoxISA100Loss.Size = new System.Drawing.Size(110, 23);
+            this.textBoxISA100Loss.Size = new System.Drawing.Size(100, 23);
             this.textBoxISA100Loss.TabIndex = 1;
             this.textBoxISA100Loss.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -111,19 +111,19 @@ namespace YFGW510Tool
             // 
             this.textBoxISA100EIRP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxISA100EIRP.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxISA100EIRP.Location = new System.Drawing.Point(520, 90);
+            this.textBoxISA100EIRP.Location = new System.Drawing.Point(450, 90);
             this.textBoxISA100EIRP.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxISA100EIRP.MaxLength = 5;
             this.textBoxISA100EIRP.Name = "textBoxISA100EIRP";
             this.textBoxISA100EIRP.ShortcutsEnabled = false;
-            this.textBoxISA100EIRP.Size = new System.Drawing.Size(110, 23);
+            this.textBoxISA100EIRP.Size = new System.Drawing.Size(100, 23);
             this.textBoxISA100EIRP.TabIndex = 2;
             this.textBoxISA100EIRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
             // labelRowWLANC1_2_4
             // 
             this.labelRowWLANC1_2_4.AutoSize = true;
-            this.labelRowWLANC1_2_4.Location = new System.Drawing.Point(60, 142);
+            this.labelRowWLANC1_2_4.Location = new System.Drawing.Point(40, 142);
             this.labelRowWLANC1_2_4.Name = "labelRowWLANC1_2_4";
             this.labelRowWLANC1_2_4.TabIndex = 0;
             this.labelRowWLANC1_2_4.Text = "WLAN C1 2.4GHz";
@@ -132,12 +132,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC1_2_4Gain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC1_2_4Gain.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC1_2_4Gain.Location = new System.Drawing.Point(240, 138);
+            this.textBoxWLANC1_2_4Gain.Location = new System.Drawing.Point(190, 138);
             this.textBoxWLANC1_2_4Gain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC1_2_4Gain.MaxLength = 5;
             this.textBoxWLANC1_2_4Gain.Name = "textBoxWLANC1_2_4Gain";
             this.textBoxWLANC1_2_4Gain.ShortcutsEnabled = false;
-            this.textBoxWLANC1_2_4Gain.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC1_2_4Gain.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC1_2_4Gain.TabIndex = 3;
             this.textBoxWLANC1_2_4Gain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -145,12 +145,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC1_2_4Loss.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC1_2_4Loss.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC1_2_4Loss.Location = new System.Drawing.Point(380, 138);
+            this.textBoxWLANC1_2_4Loss.Location = new System.Drawing.Point(320, 138);
             this.textBoxWLANC1_2_4Loss.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC1_2_4Loss.MaxLength = 5;
             this.textBoxWLANC1_2_4Loss.Name = "textBoxWLANC1_2_4Loss";
             this.textBoxWLANC1_2_4Loss.ShortcutsEnabled = false;
-            this.textBoxWLANC1_2_4Loss.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC1_2_4Loss.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC1_2_4Loss.TabIndex = 4;
             this.textBoxWLANC1_2_4Loss.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -158,19 +158,19 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC1_2_4EIRP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC1_2_4EIRP.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC1_2_4EIRP.Location = new System.Drawing.Point(520, 138);
+            this.textBoxWLANC1_2_4EIRP.Location = new System.Drawing.Point(450, 138);
             this.textBoxWLANC1_2_4EIRP.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC1_2_4EIRP.MaxLength = 5;
             this.textBoxWLANC1_2_4EIRP.Name = "textBoxWLANC1_2_4EIRP";
             this.textBoxWLANC1_2_4EIRP.ShortcutsEnabled = false;
-            this.textBoxWLANC1_2_4EIRP.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC1_2_4EIRP.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC1_2_4EIRP.TabIndex = 5;
             this.textBoxWLANC1_2_4EIRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
             // labelRowWLANC1_5
             // 
             this.labelRowWLANC1_5.AutoSize = true;
-            this.labelRowWLANC1_5.Location = new System.Drawing.Point(60, 190);
+            this.labelRowWLANC1_5.Location = new System.Drawing.Point(40, 190);
             this.labelRowWLANC1_5.Name = "labelRowWLANC1_5";
             this.labelRowWLANC1_5.TabIndex = 0;
             this.labelRowWLANC1_5.Text = "WLAN C1 5GHz";
@@ -179,12 +179,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC1_5Gain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC1_5Gain.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC1_5Gain.Location = new System.Drawing.Point(240, 186);
+            this.textBoxWLANC1_5Gain.Location = new System.Drawing.Point(190, 186);
             this.textBoxWLANC1_5Gain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC1_5Gain.MaxLength = 5;
             this.textBoxWLANC1_5Gain.Name = "textBoxWLANC1_5Gain";
             this.textBoxWLANC1_5Gain.ShortcutsEnabled = false;
-            this.textBoxWLANC1_5Gain.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC1_5Gain.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC1_5Gain.TabIndex = 6;
             this.textBoxWLANC1_5Gain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -192,12 +192,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC1_5Loss.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC1_5Loss.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC1_5Loss.Location = new System.Drawing.Point(380, 186);
+            this.textBoxWLANC1_5Loss.Location = new System.Drawing.Point(320, 186);
             this.textBoxWLANC1_5Loss.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC1_5Loss.MaxLength = 5;
             this.textBoxWLANC1_5Loss.Name = "textBoxWLANC1_5Loss";
             this.textBoxWLANC1_5Loss.ShortcutsEnabled = false;
-            this.textBoxWLANC1_5Loss.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC1_5Loss.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC1_5Loss.TabIndex = 7;
             this.textBoxWLANC1_5Loss.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -205,19 +205,19 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC1_5EIRP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC1_5EIRP.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC1_5EIRP.Location = new System.Drawing.Point(520, 186);
+            this.textBoxWLANC1_5EIRP.Location = new System.Drawing.Point(450, 186);
             this.textBoxWLANC1_5EIRP.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC1_5EIRP.MaxLength = 5;
             this.textBoxWLANC1_5EIRP.Name = "textBoxWLANC1_5EIRP";
             this.textBoxWLANC1_5EIRP.ShortcutsEnabled = false;
-            this.textBoxWLANC1_5EIRP.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC1_5EIRP.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC1_5EIRP.TabIndex = 8;
             this.textBoxWLANC1_5EIRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
             // labelRowWLANC2_2_4
             // 
             this.labelRowWLANC2_2_4.AutoSize = true;
-            this.labelRowWLANC2_2_4.Location = new System.Drawing.Point(60, 238);
+            this.labelRowWLANC2_2_4.Location = new System.Drawing.Point(40, 238);
             this.labelRowWLANC2_2_4.Name = "labelRowWLANC2_2_4";
             this.labelRowWLANC2_2_4.TabIndex = 0;
             this.labelRowWLANC2_2_4.Text = "WLAN C2 2.4GHz";
@@ -226,12 +226,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC2_2_4Gain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC2_2_4Gain.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC2_2_4Gain.Location = new System.Drawing.Point(240, 234);
+            this.textBoxWLANC2_2_4Gain.Location = new System.Drawing.Point(190, 234);
             this.textBoxWLANC2_2_4Gain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC2_2_4Gain.MaxLength = 5;
             this.textBoxWLANC2_2_4Gain.Name = "textBoxWLANC2_2_4Gain";
             this.textBoxWLANC2_2_4Gain.ShortcutsEnabled = false;
-            this.textBoxWLANC2_2_4Gain.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC2_2_4Gain.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC2_2_4Gain.TabIndex = 9;
             this.textBoxWLANC2_2_4Gain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -239,12 +239,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC2_2_4Loss.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC2_2_4Loss.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC2_2_4Loss.Location = new System.Drawing.Point(380, 234);
+            this.textBoxWLANC2_2_4Loss.Location = new System.Drawing.Point(320, 234);
             this.textBoxWLANC2_2_4Loss.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC2_2_4Loss.MaxLength = 5;
             this.textBoxWLANC2_2_4Loss.Name = "textBoxWLANC2_2_4Loss";
             this.textBoxWLANC2_2_4Loss.ShortcutsEnabled = false;
-            this.textBoxWLANC2_2_4Loss.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC2_2_4Loss.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC2_2_4Loss.TabIndex = 10;
             this.textBoxWLANC2_2_4Loss.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -252,19 +252,19 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC2_2_4EIRP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC2_2_4EIRP.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC2_2_4EIRP.Location = new System.Drawing.Point(520, 234);
+            this.textBoxWLANC2_2_4EIRP.Location = new System.Drawing.Point(450, 234);
             this.textBoxWLANC2_2_4EIRP.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC2_2_4EIRP.MaxLength = 5;
             this.textBoxWLANC2_2_4EIRP.Name = "textBoxWLANC2_2_4EIRP";
             this.textBoxWLANC2_2_4EIRP.ShortcutsEnabled = false;
-            this.textBoxWLANC2_2_4EIRP.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC2_2_4EIRP.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC2_2_4EIRP.TabIndex = 11;
             this.textBoxWLANC2_2_4EIRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
             // labelRowWLANC2_5
             // 
             this.labelRowWLANC2_5.AutoSize = true;
-            this.labelRowWLANC2_5.Location = new System.Drawing.Point(60, 286);
+            this.labelRowWLANC2_5.Location = new System.Drawing.Point(40, 286);
             this.labelRowWLANC2_5.Name = "labelRowWLANC2_5";
             this.labelRowWLANC2_5.TabIndex = 0;
             this.labelRowWLANC2_5.Text = "WLAN C2 5GHz";
@@ -273,12 +273,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC2_5Gain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC2_5Gain.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC2_5Gain.Location = new System.Drawing.Point(240, 282);
+            this.textBoxWLANC2_5Gain.Location = new System.Drawing.Point(190, 282);
             this.textBoxWLANC2_5Gain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC2_5Gain.MaxLength = 5;
             this.textBoxWLANC2_5Gain.Name = "textBoxWLANC2_5Gain";
             this.textBoxWLANC2_5Gain.ShortcutsEnabled = false;
-            this.textBoxWLANC2_5Gain.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC2_5Gain.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC2_5Gain.TabIndex = 12;
             this.textBoxWLANC2_5Gain.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -286,12 +286,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC2_5Loss.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC2_5Loss.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC2_5Loss.Location = new System.Drawing.Point(380, 282);
+            this.textBoxWLANC2_5Loss.Location = new System.Drawing.Point(320, 282);
             this.textBoxWLANC2_5Loss.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC2_5Loss.MaxLength = 5;
             this.textBoxWLANC2_5Loss.Name = "textBoxWLANC2_5Loss";
             this.textBoxWLANC2_5Loss.ShortcutsEnabled = false;
-            this.textBoxWLANC2_5Loss.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC2_5Loss.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC2_5Loss.TabIndex = 13;
             this.textBoxWLANC2_5Loss.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
@@ -299,12 +299,12 @@ namespace YFGW510Tool
             // 
             this.textBoxWLANC2_5EIRP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxWLANC2_5EIRP.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.textBoxWLANC2_5EIRP.Location = new System.Drawing.Point(520, 282);
+            this.textBoxWLANC2_5EIRP.Location = new System.Drawing.Point(450, 282);
             this.textBoxWLANC2_5EIRP.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textBoxWLANC2_5EIRP.MaxLength = 5;
             this.textBoxWLANC2_5EIRP.Name = "textBoxWLANC2_5EIRP";
             this.textBoxWLANC2_5EIRP.ShortcutsEnabled = false;
-            this.textBoxWLANC2_5EIRP.Size = new System.Drawing.Size(110, 23);
+            this.textBoxWLANC2_5EIRP.Size = new System.Drawing.Size(100, 23);
             this.textBoxWLANC2_5EIRP.TabIndex = 14;
             this.textBoxWLANC2_5EIRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAll_KeyPress);
             // 
