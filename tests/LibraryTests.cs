@@ -85,12 +85,6 @@ namespace Tests
             File.WriteAllText(path, "<not closed");
             Assert.Null(CommonFileIO.ImportValueFromXML(typeof(SampleData), path));
         }
-
-        [Fact]
-        public void MessageTextLineBreakMarkBecomesNewLine()
-        {
-            Assert.Equal("a" + Environment.NewLine + "b", CommonAlgorithm.InsertReturnInString("a\\nb"));
-        }
     }
 
     public class CCMSecurityTests

@@ -166,7 +166,7 @@ namespace YFGW510Stub
                 case "save":
                     return "Successfully saved the new configuration to flash" + Prompt;
                 case "changeuserpwd":
-                    SetPassword(words.Length > 1 ? line.Substring(words[0].Length + 1) : "");
+                    settings["userpwd"] = words.Length > 1 ? line.Substring(words[0].Length + 1) : "";
                     return "Password changed successfully" + Prompt;
                 case "inituserpwd":
                     settings["userpwd"] = initialUserPwd;
