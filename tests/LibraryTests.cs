@@ -283,16 +283,6 @@ namespace Tests
 
     public class WindowTests
     {
-        private static void Pump(Func<bool> until, int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!until() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         [Fact]
         public void WaittingWndClosesOnceCommandSemaphoreIsFree()
         {
@@ -301,14 +291,14 @@ namespace Tests
             try
             {
                 wnd.Show();
-                Pump(() => false, 600);
+                MapWindow.Pump(() => false, 600);
                 Assert.False(wnd.IsDisposed);
             }
             finally
             {
                 YFGWLock.CommandSemaphore.Release();
             }
-            Pump(() => wnd.IsDisposed, 3000);
+            MapWindow.Pump(() => wnd.IsDisposed, 3000);
             Assert.True(wnd.IsDisposed);
         }
 

@@ -24,7 +24,7 @@ namespace Tests
             PortName = Path.Combine(dir, "tty");
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "YFGW510Stub.exe");
             socat = Process.Start(new ProcessStartInfo("socat",
-                "pty,raw,echo=0,link=" + PortName + " \"" + ("EXEC:mono " + exe + " " + string.Join(" ", overrides)).Trim() + "\"")
+                "pty,raw,echo=0,link=" + PortName + " \"EXEC:mono " + exe + " " + string.Join(" ", overrides) + "\"")
             { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists(PortName); i++)
                 Thread.Sleep(50);
