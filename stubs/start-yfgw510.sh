@@ -17,3 +17,5 @@ for _ in $(seq 50); do [ -e "$port" ] && break; sleep 0.1; done
 
 cd "$root/002_YFGW510Tool/bin/Debug/net48"
 LD_PRELOAD="$root/stubs/YFGW510Stub/bin/libmodemioctl.so" mono YFGW510Tool.exe
+# A restart (GUIMethod.ReLogIn) starts a new instance before this one ends: keep the stand-in for it.
+while pgrep -f "$PWD/YFGW510Tool.exe" >/dev/null; do sleep 1; done
