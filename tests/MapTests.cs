@@ -139,6 +139,22 @@ namespace Tests
         }
 
         [Fact]
+        public void DraggingSelectedScaleEndHandleMovesOnlyThatEnd()
+        {
+            using (MapWindow map = new MapWindow())
+            {
+                ISA100Scale scale = new ISA100Scale(new PointF(50, 100), new PointF(250, 150));
+                map.View.Document.Add(scale);
+
+                map.Click(new Point(150, 125), () => map.View.Selection.Primary == scale);
+                map.Drag(new Point(250, 150), new Point(300, 60), () => scale.GetPoint(1) == new PointF(300, 60));
+
+                Assert.Equal(new PointF(300, 60), scale.GetPoint(1));
+                Assert.Equal(new PointF(50, 100), scale.GetPoint(0));
+            }
+        }
+
+        [Fact]
         public void HeightAdjustNodeKeepsXAndHoldsYInRange()
         {
             ISA100HeightAdjustGraphNode node = new ISA100HeightAdjustGraphNode("h", NodeType.IO, new PointF(10, 150), new PointF(0, 100), new PointF(0, 200));

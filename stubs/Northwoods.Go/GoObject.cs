@@ -142,6 +142,15 @@ namespace Northwoods.Go
                 ? RectangleF.FromLTRB(newPoint.X, newPoint.Y, origRect.Right, origRect.Bottom)
                 : RectangleF.FromLTRB(origRect.Left, origRect.Top, newPoint.X, newPoint.Y);
         }
+
+        /// <summary>
+        /// Where the view paints the resize handles of a selected object; handle i is whichHandle
+        /// i of DoResize.
+        /// </summary>
+        internal virtual PointF[] ResizeHandles()
+        {
+            return new[] { Bounds.Location, new PointF(Bounds.Right, Bounds.Bottom) };
+        }
     }
 
     public class GoShape : GoObject
@@ -246,6 +255,11 @@ namespace Northwoods.Go
             SetPoint(whichHandle, newPoint);
         }
 
+        internal override PointF[] ResizeHandles()
+        {
+            return points.ToArray();
+        }
+
         public override void Paint(Graphics g, GoView view)
         {
             if (points.Count > 1)
@@ -342,6 +356,9 @@ namespace Northwoods.Go
     public class GoNode : GoObject
     {
         protected readonly List<GoObject> parts = new List<GoObject>();
+
+        // Its bounds only enclose its parts, so a node is moved, not resized.
+        public GoNode() { Resizable = false; }
 
         protected void SetPart(GoObject old, GoObject part)
         {

@@ -184,18 +184,32 @@ namespace Northwoods.Go
 
     /// <summary>
     /// The view's tool when no other is set: a press selects the object under the mouse and a
-    /// drag moves it through its DoMove.
+    /// drag moves it through its DoMove; a drag from a resize handle of a selected object
+    /// resizes it through its DoResize.
     /// </summary>
     internal class GoToolSelectingMoving : GoTool
     {
         private GoObject dragged;
         private PointF origLoc;
         private bool moved;
+        private int handle = -1;
+        private RectangleF origRect;
 
         public GoToolSelectingMoving(GoView view) : base(view) { }
 
+        private void Resize(GoInputState state)
+        {
+            dragged.DoResize(View, origRect, LastInput.DocPoint, handle, state, SizeF.Empty, new SizeF(float.MaxValue, float.MaxValue));
+        }
+
         public override void DoMouseDown()
         {
+            handle = View.PickHandle(LastInput.DocPoint, out dragged);
+            if (handle >= 0)
+            {
+                origRect = dragged.Bounds;
+                return;
+            }
             dragged = View.PickObject(LastInput.DocPoint);
             moved = false;
             if (dragged != null && !dragged.Selectable)
@@ -209,7 +223,9 @@ namespace Northwoods.Go
 
         public override void DoMouseMove()
         {
-            if (dragged != null && LastInput.Buttons == MouseButtons.Left)
+            if (dragged != null && LastInput.Buttons == MouseButtons.Left && handle >= 0)
+                Resize(GoInputState.Continue);
+            else if (dragged != null && LastInput.Buttons == MouseButtons.Left)
             {
                 PointF to = new PointF(origLoc.X + LastInput.DocPoint.X - FirstInput.DocPoint.X,
                                        origLoc.Y + LastInput.DocPoint.Y - FirstInput.DocPoint.Y);
@@ -220,9 +236,15 @@ namespace Northwoods.Go
 
         public override void DoMouseUp()
         {
-            if (moved)
+            if (handle >= 0)
+            {
+                Resize(GoInputState.Finish);
+                View.Invalidate();
+            }
+            else if (moved)
                 View.RaiseSelectionMoved();
             dragged = null;
+            handle = -1;
         }
     }
 
@@ -314,6 +336,27 @@ namespace Northwoods.Go
             return found;
         }
 
+        private const float HandleSize = 6;
+
+        /// <summary>
+        /// The index of the resize handle of a selected, resizable object under the point, or -1.
+        /// </summary>
+        internal int PickHandle(PointF p, out GoObject obj)
+        {
+            foreach (GoObject sel in selection)
+            {
+                PointF[] handles = sel.Resizable ? sel.ResizeHandles() : new PointF[0];
+                for (int i = 0; i < handles.Length; i++)
+                    if (Math.Abs(handles[i].X - p.X) <= HandleSize / 2 && Math.Abs(handles[i].Y - p.Y) <= HandleSize / 2)
+                    {
+                        obj = sel;
+                        return i;
+                    }
+            }
+            obj = null;
+            return -1;
+        }
+
         private GoInputEventArgs Input(MouseEventArgs e)
         {
             return new GoInputEventArgs { ViewPoint = e.Location, DocPoint = e.Location, Buttons = e.Button };
@@ -366,7 +409,11 @@ namespace Northwoods.Go
                 obj.Paint(e.Graphics, this);
             using (Pen handle = new Pen(Color.DodgerBlue) { DashStyle = DashStyle.Dash })
                 foreach (GoObject obj in selection)
+                {
                     e.Graphics.DrawRectangle(handle, Rectangle.Round(obj.Bounds));
+                    foreach (PointF p in obj.Resizable ? obj.ResizeHandles() : new PointF[0])
+                        e.Graphics.FillRectangle(Brushes.DodgerBlue, p.X - HandleSize / 2, p.Y - HandleSize / 2, HandleSize, HandleSize);
+                }
         }
     }
 
