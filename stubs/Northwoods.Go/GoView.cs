@@ -223,9 +223,11 @@ namespace Northwoods.Go
 
         public override void DoMouseMove()
         {
-            if (dragged != null && LastInput.Buttons == MouseButtons.Left && handle >= 0)
+            if (dragged == null || LastInput.Buttons != MouseButtons.Left)
+                return;
+            if (handle >= 0)
                 Resize(GoInputState.Continue);
-            else if (dragged != null && LastInput.Buttons == MouseButtons.Left)
+            else
             {
                 PointF to = new PointF(origLoc.X + LastInput.DocPoint.X - FirstInput.DocPoint.X,
                                        origLoc.Y + LastInput.DocPoint.Y - FirstInput.DocPoint.Y);
@@ -338,6 +340,11 @@ namespace Northwoods.Go
 
         private const float HandleSize = 6;
 
+        private static PointF[] HandlesOf(GoObject obj)
+        {
+            return obj.Resizable ? obj.ResizeHandles() : new PointF[0];
+        }
+
         /// <summary>
         /// The index of the resize handle of a selected, resizable object under the point, or -1.
         /// </summary>
@@ -345,7 +352,7 @@ namespace Northwoods.Go
         {
             foreach (GoObject sel in selection)
             {
-                PointF[] handles = sel.Resizable ? sel.ResizeHandles() : new PointF[0];
+                PointF[] handles = HandlesOf(sel);
                 for (int i = 0; i < handles.Length; i++)
                     if (Math.Abs(handles[i].X - p.X) <= HandleSize / 2 && Math.Abs(handles[i].Y - p.Y) <= HandleSize / 2)
                     {
@@ -411,7 +418,7 @@ namespace Northwoods.Go
                 foreach (GoObject obj in selection)
                 {
                     e.Graphics.DrawRectangle(handle, Rectangle.Round(obj.Bounds));
-                    foreach (PointF p in obj.Resizable ? obj.ResizeHandles() : new PointF[0])
+                    foreach (PointF p in HandlesOf(obj))
                         e.Graphics.FillRectangle(Brushes.DodgerBlue, p.X - HandleSize / 2, p.Y - HandleSize / 2, HandleSize, HandleSize);
                 }
         }
