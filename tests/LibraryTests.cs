@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using Welbetor;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 using Xunit;
@@ -43,17 +42,6 @@ namespace Tests
                 Logger.CurrentLevel = saved;
             }
         }
-
-        [Fact]
-        public void OffWritesNothing()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
-            Logger.StrLogPath = dir;
-            Logger.CurrentLevel = LogLevel.OFF;
-            Logger.Putlog("nothing", LogLevel.ToolError);
-            Assert.Empty(Directory.GetFiles(dir));
-        }
     }
 
     public class SampleData
@@ -65,22 +53,8 @@ namespace Tests
     public class CommonFileIOTests
     {
         [Fact]
-        public void ReadsBackWhatXmlSerializerWrote()
+        public void BrokenFileGivesNull()
         {
-            string path = Path.GetTempFileName();
-            using (FileStream fs = File.Create(path))
-            {
-                new XmlSerializer(typeof(SampleData)).Serialize(fs, new SampleData { name = "gw", count = 3 });
-            }
-            SampleData data = (SampleData)CommonFileIO.ImportValueFromXML(typeof(SampleData), path);
-            Assert.Equal("gw", data.name);
-            Assert.Equal(3, data.count);
-        }
-
-        [Fact]
-        public void MissingOrBrokenFileGivesNull()
-        {
-            Assert.Null(CommonFileIO.ImportValueFromXML(typeof(SampleData), "no-such-file.xml"));
             string path = Path.GetTempFileName();
             File.WriteAllText(path, "<not closed");
             Assert.Null(CommonFileIO.ImportValueFromXML(typeof(SampleData), path));

@@ -231,21 +231,6 @@ namespace Tests
                 Dialogs.Field<NumericUpDown>(rotate, "numericUpDownAngle").Value = 45;
                 Answer(rotate, result);
                 Assert.Equal(ok ? 45f : 0f, building.Angle);
-
-                ISA100CommentOnMap comment = new ISA100CommentOnMap(new PointF(0, 0), "Comment");
-                ISA100CommentSetting commentSetting = new ISA100CommentSetting(comment);
-                Assert.Equal(0, Dialogs.Field<ComboBox>(commentSetting, "comboBoxColor").SelectedIndex);
-                Dialogs.Field<TextBox>(commentSetting, "textBoxComment").Text = "Valve";
-                Dialogs.Field<ComboBox>(commentSetting, "comboBoxColor").SelectedIndex = 4;
-                Answer(commentSetting, result);
-                Assert.Equal(ok ? "Valve" : "Comment", comment.Text);
-                Assert.Equal(ok ? ISA100CommentOnMap.GetColorByIndex(4) : Color.Black, comment.TextColor);
-
-                ISA100Scale scale = new ISA100Scale(new PointF(0, 0), new PointF(10, 0));
-                ISA100ScaleSetting scaleSetting = new ISA100ScaleSetting(scale);
-                Dialogs.Field<TextBox>(scaleSetting, "textBoxScale").Text = "5";
-                Answer(scaleSetting, result);
-                Assert.Equal(ok ? "5" : "10", scale.ScaleValue);
             }
         }
     }

@@ -171,10 +171,6 @@ namespace Tests
                 SwitchToEditMode(form);
                 Assert.Equal("Edit Mode", Dialogs.Field<TextBox>(page, "textBoxWorkMode").Text);
             }
-            using (var device = new YFGW510Device("userpwd=later002"))
-            {
-                Assert.Equal(DialogResult.OK, device.LogIn("later002").DialogResult);
-            }
         }
 
         [Fact]

@@ -313,12 +313,8 @@ namespace Northwoods.Go
             }
         }
 
-        public event EventHandler SelectionMoved;
-
         protected virtual void OnSelectionMoved(EventArgs evt)
         {
-            if (SelectionMoved != null)
-                SelectionMoved(this, evt);
         }
 
         internal void RaiseSelectionMoved()

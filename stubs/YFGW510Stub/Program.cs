@@ -2,7 +2,7 @@
 // standard input and output to a pseudo-terminal the tool opens as a serial port. It answers the
 // texts the tool's Accessor sends and Parse looks for, from the state it keeps: passwords, the
 // logged-in role, work mode, fitted WLAN controllers and the getinit settings.
-// Usage: mono YFGW510Stub.exe [settings file] [key=value ...]
+// Usage: mono YFGW510Stub.exe [key=value ...]  (after the settings in yfgw510.conf beside it)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,9 +37,7 @@ namespace YFGW510Stub
 
         public static void Main(string[] args)
         {
-            args = args.Where(a => a.Length > 0).ToArray();
-            string file = args.Length > 0 && !args[0].Contains("=")
-                ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "yfgw510.conf");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "yfgw510.conf");
             foreach (string line in File.ReadAllLines(file).Concat(args.Where(a => a.Contains("="))))
             {
                 int eq = line.IndexOf('=');
