@@ -227,6 +227,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                                 Array.Copy(packetdata, 4 + payloadLength + 4, payload[1], 0, payloadLength1);
 
+                                DecryptionDataStream(payload[0]);
+                                DecryptionDataStream(payload[1]);
                                 return 0;
 
                             }
@@ -316,7 +318,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 Logger.Putlog(ca_e.StackTrace, LogLevel.ToolError);
                 return -202;
             }
-            return 0;
+            // The loop only ends when the connection closed before a whole packet arrived
+            return -202;
         }
 
         // Encrypt FWMC data stream

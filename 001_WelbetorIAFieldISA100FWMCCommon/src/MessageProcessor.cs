@@ -536,7 +536,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 rtn = ReconectToYFGW410Server(opType, opCode);
             }
-            else if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL)
+
+            if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL)
             {
                 DownloadDataToByteStream(NewTransactionID(), opType, opCode, downPayloadData);
                 rtn = communicator.SendDataToYF410(payloadToSend);
@@ -597,7 +598,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         }
                     }
 
-                    if (downloadStart.fileSize % downloadStart.blockSize != 0)
+                    if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL && downloadStart.fileSize % downloadStart.blockSize != 0)
                     {
                         byte[] dataBlockLeft = new byte[downloadStart.fileSize % downloadStart.blockSize];
                         fs.Seek(blockNum * downloadStart.blockSize, System.IO.SeekOrigin.Begin);
@@ -674,13 +675,18 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                             if (GetResponseSatus(communicator.Payload0[1]) != 0 ||
                                 (int)YFGW410IFCommonlAlgorithm.BytesToUint(communicator.Payload0, 2) != (communicator.Payload0.Length - 6))
                             {
+                                rtn = GlobalVariables.OPRT_ERR_GUIIF;
                                 break;
                             }
                             ms.Write(communicator.Payload0, 6, (int)YFGW410IFCommonlAlgorithm.BytesToUint(communicator.Payload0, 2));
                         }
+                        else
+                        {
+                            break;
+                        }
                     }
                     //Upload last piece
-                    if (((UploadStart)uploadStart).fileSize % ((UploadStart)uploadStart).blockSize != 0)
+                    if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL && ((UploadStart)uploadStart).fileSize % ((UploadStart)uploadStart).blockSize != 0)
                     {
                         ms.Seek(0, System.IO.SeekOrigin.End);
                         uploadData.blockNum = (UInt32)(blockNum + 1);
@@ -701,8 +707,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                             ms.Write(communicator.Payload0, 6, (int)YFGW410IFCommonlAlgorithm.BytesToUint(communicator.Payload0, 2));
                         }
                     }
-                    //write file;
-                    CommonFileIO.encryptFile(ms, upFileName);
+                    //write file only when every block arrived;
+                    if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL && ms.Length != ((UploadStart)uploadStart).fileSize)
+                    {
+                        rtn = GlobalVariables.OPRT_ERR_GUIIF;
+                    }
+                    if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL)
+                    {
+                        CommonFileIO.encryptFile(ms, upFileName);
+                    }
                     ms.Close();
                 }
             }
@@ -754,7 +767,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     }
                 }
 
-                if (imageSize % imageReadWriteSize != 0)
+                if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL && imageSize % imageReadWriteSize != 0)
                 {
                     writeImageBinary.imageEntityID = (UInt16)imageIndex;
                     writeImageBinary.hadWriteBinarySize = (UInt32)(blockNum * imageReadWriteSize);
@@ -820,9 +833,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         {
                             Array.Copy(communicator.Payload0, 6, data, i * imageReadWriteSize, imageReadWriteSize);
                         }
+                        else
+                        {
+                            rtn = GlobalVariables.OPRT_ERR_GUIIF;
+                            break;
+                        }
                     }
                     //read last piece
-                    if (imageSize % imageReadWriteSize != 0)
+                    if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL && imageSize % imageReadWriteSize != 0)
                     {
                         readImageBinary.imageEntityID = (UInt16)imageIndex;
                         readImageBinary.hadReadBinarySize = (UInt32)(blockNum * imageReadWriteSize);
@@ -845,6 +863,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         {
                             Array.Copy(communicator.Payload0, 6, data, blockNum * imageReadWriteSize,
                                 imageSize % imageReadWriteSize);
+                        }
+                        else if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL)
+                        {
+                            rtn = GlobalVariables.OPRT_ERR_GUIIF;
                         }
                     }
 
