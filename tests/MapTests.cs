@@ -194,6 +194,8 @@ namespace Tests
             Assert.True(SamePixels(((GoImage)node.Icon).Image, ISA100NodeImageLib.IO_Bad));
             node.ISA100NodeType = NodeType.RT;
             Assert.True(SamePixels(((GoImage)node.Icon).Image, ISA100NodeImageLib.RT_Bad));
+            Assert.Equal(new SizeF(15, 15), node.Icon.Size);
+            Assert.Equal(node.Icon.Bounds, node.Port.Bounds);
             node.ISA100NodeType = NodeType.BBR;
             node.ISA100NodeStatus = NodeStatus.NotJoin;
             Assert.Null(((GoImage)node.Icon).Image);

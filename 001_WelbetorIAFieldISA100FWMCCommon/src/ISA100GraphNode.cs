@@ -45,8 +45,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             set
             {
                 isa100NodeType = value;
-                // The whole icon is rebuilt, so any size or port setup done in the constructor is
-                // not applied again.
+                // The whole icon is rebuilt; it keeps the old icon's size and place.
                 SetNodeIcon(isa100NodeType, isa100NodeStatus);
             }
         }
@@ -174,8 +173,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     break;
             }
 
-            // A new GoImage replaces the icon, so its size is the image's own and not the 15×15
-            // set in the constructor.
+            // A new GoImage replaces the icon. It keeps the 15×15 set in the constructor, so the
+            // port still covers it.
+            nodeIcon.Size = this.Icon.Size;
             this.Icon = nodeIcon;
             this.InvalidateViews();
         }

@@ -53,9 +53,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             if (plannerScale != null)
             {
-                // The mouse position is turned into view client coordinates, which are used as
-                // document points. They differ once the view is scrolled or zoomed.
-                plannerScale.SetRightPoint((PointF)View.PointToClient(System.Windows.Forms.Control.MousePosition));
+                plannerScale.SetRightPoint(LastInput.DocPoint);
 
                 View.Invalidate();
             }
