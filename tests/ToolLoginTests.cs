@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.Windows.Forms;
 using YFGW510Tool;
 using Xunit;
@@ -98,6 +100,21 @@ namespace Tests
             Assert.Equal(DialogResult.None, FillPasswordChange("user0001", "newpass1", "newpass2", shown).DialogResult);
             Assert.Equal(new[] { ErrorCode.Ret_OldPwdIsNG, ErrorCode.Ret_InputFormatErr, ErrorCode.Ret_PwdIsNotMatch },
                 shown.ConvertAll(m => m == ErrorHandler.GetErrorString(104) ? 104 : m == ErrorHandler.GetErrorString(101) ? 101 : m == ErrorHandler.GetErrorString(105) ? 105 : 0));
+
+            // An engineer's password has 16 characters; each box takes them as they are typed.
+            using (ChangePasswdWnd typed = new ChangePasswdWnd(false))
+            {
+                typed.Show();
+                MapWindow.Pump(() => false, 500);
+                foreach (string name in new[] { "textBoxOldPwd", "textBoxNewPwd", "textBoxRetypePwd" })
+                {
+                    TextBox box = Dialogs.Field<TextBox>(typed, name);
+                    Point at = box.PointToScreen(new Point(box.Width / 2, box.Height / 2));
+                    Process.Start("xdotool", string.Format("mousemove {0} {1} click 1 sleep 0.3 type engineer00000002", at.X, at.Y)).WaitForExit();
+                    MapWindow.Pump(() => box.Text.Length == 16, 3000);
+                    Assert.Equal("engineer00000002", box.Text);
+                }
+            }
         }
     }
 }

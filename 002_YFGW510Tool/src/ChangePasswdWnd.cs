@@ -159,7 +159,7 @@ namespace YFGW510Tool
             this.textBoxOldPwd.BorderStyle = BorderStyle.FixedSingle;
             this.textBoxOldPwd.ImeMode = ImeMode.Disable;
             this.textBoxOldPwd.Location = new Point(130, 83);
-            this.textBoxOldPwd.MaxLength = 8;
+            this.textBoxOldPwd.MaxLength = ConstDefine.engineerPwdLength;
             this.textBoxOldPwd.Name = "textBoxOldPwd";
             this.textBoxOldPwd.PasswordChar = '*';
             this.textBoxOldPwd.ShortcutsEnabled = false;
@@ -192,7 +192,7 @@ namespace YFGW510Tool
             this.textBoxNewPwd.BorderStyle = BorderStyle.FixedSingle;
             this.textBoxNewPwd.ImeMode = ImeMode.Disable;
             this.textBoxNewPwd.Location = new Point(130, 119);
-            this.textBoxNewPwd.MaxLength = 8;
+            this.textBoxNewPwd.MaxLength = ConstDefine.engineerPwdLength;
             this.textBoxNewPwd.Name = "textBoxNewPwd";
             this.textBoxNewPwd.PasswordChar = '*';
             this.textBoxNewPwd.ShortcutsEnabled = false;
@@ -205,7 +205,7 @@ namespace YFGW510Tool
             this.textBoxRetypePwd.BorderStyle = BorderStyle.FixedSingle;
             this.textBoxRetypePwd.ImeMode = ImeMode.Disable;
             this.textBoxRetypePwd.Location = new Point(130, 155);
-            this.textBoxRetypePwd.MaxLength = 8;
+            this.textBoxRetypePwd.MaxLength = ConstDefine.engineerPwdLength;
             this.textBoxRetypePwd.Name = "textBoxRetypePwd";
             this.textBoxRetypePwd.PasswordChar = '*';
             this.textBoxRetypePwd.ShortcutsEnabled = false;

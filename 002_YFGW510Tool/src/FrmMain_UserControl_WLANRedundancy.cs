@@ -49,10 +49,11 @@ namespace YFGW510Tool
             Point p1 = new Point(labelPathSwitch.Location.X + labelPathSwitch.Width / 2, labelPathSwitch.Location.Y + labelPathSwitch.Height + 2);
             Point p2 = new Point(labelPathSwitch.Location.X + labelPathSwitch.Width / 2, labelHysteresis.Location.Y + labelPathSwitch.Height / 2 );
             Point p3 = new Point(labelHysteresis.Location.X - 2, labelHysteresis.Location.Y + labelPathSwitch.Height / 2);
-            // A new Pen is created on every paint.
+            // A new Pen is created on every paint and released after the lines are drawn.
             Pen myPen = new Pen(Color.Black, 1);
             e.Graphics.DrawLine(myPen, p1, p2);
             e.Graphics.DrawLine(myPen, p2, p3);
+            myPen.Dispose();
         }
         #endregion
 

@@ -155,7 +155,7 @@ namespace YFGW510Tool
             this.ucWLANC2.Location = new System.Drawing.Point(0, 0);
             this.ucWLANC2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ucWLANC2.Name = "ucWLANC2";
-            this.ucWLANC2.PortType = YFGW510Tool.WLANPortType.WLANC1;
+            this.ucWLANC2.PortType = YFGW510Tool.WLANPortType.WLANC2;
             this.ucWLANC2.Size = new System.Drawing.Size(683, 431);
             this.ucWLANC2.TabIndex = 0;
             // 
