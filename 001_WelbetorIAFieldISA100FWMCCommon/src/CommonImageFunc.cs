@@ -24,7 +24,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             graphics.SmoothingMode = SmoothingMode.HighQuality;
 
             Rectangle rect = new Rectangle(0, 0, imageWidth_OverWriteCheckBox, imageHeight_OverWriteCheckBox);
-            graphics.FillRectangle(new SolidBrush(ctrlBackColor), rect);
+            using (SolidBrush brush = new SolidBrush(ctrlBackColor))
+            {
+                graphics.FillRectangle(brush, rect);
+            }
+            graphics.Dispose();
 
             return bitmap;
         }

@@ -182,6 +182,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             catch (SocketException e)
             {
                 Logger.Putlog(e.Message + "\n" + e.SocketErrorCode + ":" + e.ErrorCode, LogLevel.ToolError);
+                socketSendReceive.Close();
+                socketSendReceive = null;
             	return -204;
             }
 

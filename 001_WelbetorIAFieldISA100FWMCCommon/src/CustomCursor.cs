@@ -20,8 +20,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             crsImageGraphics.Clear(Color.FromArgb(0, 0, 0, 0));
 
             crsImageGraphics.DrawImage(image, image.Width - offsetX, image.Height - offsetY, image.Width, image.Height);
+            crsImageGraphics.Dispose();
 
-            return new Cursor(crsImage.GetHicon());
+            Cursor cursor = new Cursor(crsImage.GetHicon());
+            crsImage.Dispose();
+            return cursor;
         }
     }
 }

@@ -89,17 +89,25 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             m.RotateAt(this.Angle, this.Center);
 
             GraphicsPath p = new GraphicsPath();
+            FontFamily fontFamily = new FontFamily("Arial");
             // Shows the name, a space, then the height and its unit, centred in the bounds. For
             // example: "Structure 10[m]".
             p.AddString(
                         buildingName + " " + buildingHeight + buildingHeightUnits,             // text to draw
-                        new FontFamily("Arial"),    // or any other font family
+                        fontFamily,    // or any other font family
                         (int)FontStyle.Regular,      // font style (bold, italic, etc.)
                         10,                         // em size
                         this.Bounds,                     // location where to draw text
                         drawFormat);                 // set options here (e.g. center alignment)
             p.Transform(m);
-            g.DrawPath(new Pen(Color.Black), p);
+            using (Pen pen = new Pen(Color.Black))
+            {
+                g.DrawPath(pen, p);
+            }
+            fontFamily.Dispose();
+            p.Dispose();
+            m.Dispose();
+            drawFormat.Dispose();
         }
 
         public override bool OnDoubleClick(GoInputEventArgs evt, GoView view)
@@ -144,10 +152,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
         public bool SetStructure()
         {
-            ISA100BuildingSetting isa100StructionSetting = new ISA100BuildingSetting(this);
-            if (isa100StructionSetting.ShowDialog() == DialogResult.OK)
+            using (ISA100BuildingSetting isa100StructionSetting = new ISA100BuildingSetting(this))
             {
-                return true;
+                if (isa100StructionSetting.ShowDialog() == DialogResult.OK)
+                {
+                    return true;
+                }
             }
             return false;
         }
@@ -157,6 +167,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             ISA100BuildingRotateSetting isa100BuildingRotateSetting = new ISA100BuildingRotateSetting(this);
             // The dialog result is ignored, and any changes are left to the dialog itself.
             isa100BuildingRotateSetting.ShowDialog();
+            isa100BuildingRotateSetting.Dispose();
         }
     }
 }

@@ -158,10 +158,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             // Returns true only when the dialog closes with OK. The caller uses this to decide
             // whether a new comment is kept.
-            ISA100CommentSetting isa100CommentSetting = new ISA100CommentSetting(this);
-            if (isa100CommentSetting.ShowDialog() == DialogResult.OK)
+            using (ISA100CommentSetting isa100CommentSetting = new ISA100CommentSetting(this))
             {
-                return true;
+                if (isa100CommentSetting.ShowDialog() == DialogResult.OK)
+                {
+                    return true;
+                }
             }
             return false;
         }

@@ -326,7 +326,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 // The ring reaches 4 units past the icon on each side. A 15×15 icon gets a 23×23
                 // ellipse.
                 RectangleF rect = new RectangleF(this.Icon.Bounds.X - 4, this.Icon.Bounds.Y - 4, this.Icon.Bounds.Width + 8, this.Icon.Bounds.Height + 8);
-                g.DrawEllipse(new Pen(Color.LightGreen, 2), rect);
+                using (Pen pen = new Pen(Color.LightGreen, 2))
+                {
+                    g.DrawEllipse(pen, rect);
+                }
             }
 
             // The ring is painted first, so the icon is drawn over it.

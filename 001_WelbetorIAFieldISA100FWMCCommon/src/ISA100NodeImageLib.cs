@@ -126,11 +126,17 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             graphicsPath2.AddLine(polygonFill[0], polygonFill[5]);
 
             // Filled before the outlines are drawn so the fill does not cover the black edges.
-            graphics.FillPath(new SolidBrush(c), graphicsPath);
+            using (SolidBrush brush = new SolidBrush(c))
+            using (Pen pen = new Pen(Color.Black, 1))
+            {
+                graphics.FillPath(brush, graphicsPath);
 
-            graphics.DrawPath(new Pen(Color.Black, 1), graphicsPath);
-            graphics.DrawPath(new Pen(Color.Black, 1), graphicsPath2);
- 
+                graphics.DrawPath(pen, graphicsPath);
+                graphics.DrawPath(pen, graphicsPath2);
+            }
+            graphicsPath.Dispose();
+            graphicsPath2.Dispose();
+            graphics.Dispose();
 
             return bitmap;
         }
@@ -198,14 +204,24 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             // Inset by one pixel on each side so the one-pixel border stays inside the 16x16
             // bitmap.
             Rectangle rect = new Rectangle(1, 1, iconWidth-2, iconHeight -2);
-            graphics.FillRectangle(new SolidBrush(c), rect);
+            using (SolidBrush brush = new SolidBrush(c))
+            using (Pen pen = new Pen(Color.Black))
+            {
+                graphics.FillRectangle(brush, rect);
 
-            graphics.DrawRectangle(new Pen(Color.Black), rect);
+                graphics.DrawRectangle(pen, rect);
+            }
             
              // The text box is shifted one pixel right and down from the square, which moves the
              // centered letter by that much.
              Rectangle textRect = new Rectangle(rect.X + 1, rect.Y + 1, rect.Width, rect.Height);
-            graphics.DrawString(bbrText, new Font("Segoe UI", 9), new SolidBrush(foreColor), textRect, strFormat);
+            using (Font font = new Font("Segoe UI", 9))
+            using (SolidBrush textBrush = new SolidBrush(foreColor))
+            {
+                graphics.DrawString(bbrText, font, textBrush, textRect, strFormat);
+            }
+            strFormat.Dispose();
+            graphics.Dispose();
 
             return bitmap;
         }
@@ -286,11 +302,21 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             strFormat.LineAlignment = StringAlignment.Center;
 
             Rectangle rect = new Rectangle(1, 1, iconWidth - 2, iconHeight - 2);
-            graphics.FillEllipse(new SolidBrush(c), rect);
-            graphics.DrawEllipse(new Pen(Color.Black), rect);
+            using (SolidBrush brush = new SolidBrush(c))
+            using (Pen pen = new Pen(Color.Black))
+            {
+                graphics.FillEllipse(brush, rect);
+                graphics.DrawEllipse(pen, rect);
+            }
 
             Rectangle textRect = new Rectangle(rect.X + 1, rect.Y + 1, rect.Width, rect.Height);
-            graphics.DrawString(text, new Font("Segoe UI", 9), new SolidBrush(foreColor), textRect, strFormat);
+            using (Font font = new Font("Segoe UI", 9))
+            using (SolidBrush textBrush = new SolidBrush(foreColor))
+            {
+                graphics.DrawString(text, font, textBrush, textRect, strFormat);
+            }
+            strFormat.Dispose();
+            graphics.Dispose();
 
             return bitmap;
         }
@@ -434,13 +460,21 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             ellipsePath3.AddEllipse(rect3);
          
             // All three fills go first so no outline is painted over by a later fill.
-            graphics.FillPath(new SolidBrush(c), ellipsePath1);
-            graphics.FillPath(new SolidBrush(c), ellipsePath2);
-            graphics.FillPath(new SolidBrush(c), ellipsePath3);
+            using (SolidBrush brush = new SolidBrush(c))
+            using (Pen pen = new Pen(Color.Black, 1))
+            {
+                graphics.FillPath(brush, ellipsePath1);
+                graphics.FillPath(brush, ellipsePath2);
+                graphics.FillPath(brush, ellipsePath3);
 
-            graphics.DrawPath(new Pen(Color.Black, 1 ), ellipsePath1);
-            graphics.DrawPath(new Pen(Color.Black, 1), ellipsePath2);
-            graphics.DrawPath(new Pen(Color.Black, 1), ellipsePath3);
+                graphics.DrawPath(pen, ellipsePath1);
+                graphics.DrawPath(pen, ellipsePath2);
+                graphics.DrawPath(pen, ellipsePath3);
+            }
+            ellipsePath1.Dispose();
+            ellipsePath2.Dispose();
+            ellipsePath3.Dispose();
+            graphics.Dispose();
 
             return bitmap;
         }

@@ -107,15 +107,23 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             drawFormat.LineAlignment = StringAlignment.Center;
 
             GraphicsPath p = new GraphicsPath();
+            FontFamily fontFamily = new FontFamily("Arial");
             p.AddString(
                         scaleValue + scaleValueUnits,             // text to draw
-                        new FontFamily("Arial"),    // or any other font family
+                        fontFamily,    // or any other font family
                         (int)FontStyle.Regular,      // font style (bold, italic, etc.)
                         10,                         // em size
                         scaleValueRect,                     // location where to draw text
                         drawFormat);                 // set options here (e.g. center alignment)
             p.Transform(m);
-            g.DrawPath(new Pen(Color.Black), p);
+            using (Pen pen = new Pen(Color.Black))
+            {
+                g.DrawPath(pen, p);
+            }
+            fontFamily.Dispose();
+            p.Dispose();
+            drawFormat.Dispose();
+            m.Dispose();
         }
 
 
@@ -196,10 +204,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         
         public bool SetScale()
         {
-            ISA100ScaleSetting isa100ScaleSetting = new ISA100ScaleSetting(this);
-            if (isa100ScaleSetting.ShowDialog() == DialogResult.OK)
+            using (ISA100ScaleSetting isa100ScaleSetting = new ISA100ScaleSetting(this))
             {
-                return true;
+                if (isa100ScaleSetting.ShowDialog() == DialogResult.OK)
+                {
+                    return true;
+                }
             }
             return false;
         }

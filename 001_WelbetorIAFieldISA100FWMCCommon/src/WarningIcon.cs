@@ -60,7 +60,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             }
             else
             {
-                isInWarning = false;
+                isInWarning = true;
                 pictureBox.Visible = false;
                 warningTimer.Enabled = true;
             }
