@@ -115,7 +115,7 @@ namespace YFGW510Tool
         /// </summary>
         private int SendCommand(string command, ref string retValue)
         {
-            int retCode = this.SendCommand(command, 15, ref retValue, true);
+            int retCode = this.SendCommand(command, ConstDefine.maxTimesForCommon, ref retValue, true);
             return (retCode);
         }
 
@@ -127,7 +127,7 @@ namespace YFGW510Tool
 
         /// <summary>
         /// Core send path: optional status probe, then write, then read. Each step runs only if the
-        /// previous one returned SUCCESS, so the returned code is the first failure and retValue
+        /// previous one returned Ret_OK, so the returned code is the first failure and retValue
         /// holds the last reply received before it.
         /// </summary>
         private int SendCommand(string command, int maxReadTimes, ref string retValue,
@@ -167,7 +167,7 @@ namespace YFGW510Tool
 
         /// <summary>
         /// Sends the two-byte binary status request and returns the code from Parse510Status, so a
-        /// reply that parses as anything other than SUCCESS stops any command that asked for the
+        /// reply that parses as anything other than Ret_OK stops any command that asked for the
         /// probe.
         /// </summary>
         public int Get510Status(ref string retValue)
@@ -208,7 +208,7 @@ namespace YFGW510Tool
 
             if (retCode == ErrorCode.Ret_OK)
             {
-                retCode = this.SendCommand(passwd, 15, ref retValue, false, true);
+                retCode = this.SendCommand(passwd, ConstDefine.maxTimesForCommon, ref retValue, false, true);
             }
 
             if (retCode == ErrorCode.Ret_OK)
@@ -220,8 +220,8 @@ namespace YFGW510Tool
         }
 
         /// <summary>
-        /// The logout bytes are sent when the status is SUCCESS or STATUS_LOGIN. Any other status
-        /// code is returned unchanged, the write and read are skipped, and LogIn then stops.
+        /// The logout bytes are sent when the status is Ret_OK or Ret_NeedToReLogIn. Any other
+        /// status code is returned unchanged, the write and read are skipped, and LogIn then stops.
         /// </summary>
         private int LogOut(ref string retValue)
         {
@@ -256,7 +256,7 @@ namespace YFGW510Tool
         {
             int retCode = ErrorCode.Ret_OK;
 
-            retCode = this.SendCommand(commandText, 15, ref retValue, true, isSecret);
+            retCode = this.SendCommand(commandText, ConstDefine.maxTimesForCommon, ref retValue, true, isSecret);
             if (retCode == ErrorCode.Ret_OK)
             {
                 retCode = Parse.ParseSetInit(retValue);
@@ -348,7 +348,7 @@ namespace YFGW510Tool
             }
 
             // コマンド送信
-            int retCode = this.SendCommand(temp1, 15, ref retValue, true, true);
+            int retCode = this.SendCommand(temp1, ConstDefine.maxTimesForCommon, ref retValue, true, true);
 
             // パース
             if (retCode == ErrorCode.Ret_OK)
@@ -363,7 +363,7 @@ namespace YFGW510Tool
 
         /// <summary>
         /// One getinit reply holds the settings for both links, and portType only selects which
-        /// part gets parsed. Any other port value returns SUCCESS without touching data.
+        /// part gets parsed. Any other port value returns Ret_OK without touching data.
         /// </summary>
         public int GetInfor_WLAN(ref WLANData data, WLANPortType portType, ref string retValue)
         {
@@ -686,7 +686,7 @@ namespace YFGW510Tool
 
         /// <summary>
         /// The mode switch to edit mode allows 100 reads and the switch to display mode allows 30,
-        /// more than the default 15. Any other mode sends nothing and returns SUCCESS. No reply
+        /// more than the default 15. Any other mode sends nothing and returns Ret_OK. No reply
         /// parsing is done here.
         /// </summary>
         public int ChangeMode(WorkMode workMode, ref string retValue)
@@ -696,11 +696,11 @@ namespace YFGW510Tool
             {
                 case WorkMode.DisplayMode:
                     retCode = this.SendCommand(command_changeToDisplayMode, 
-                        30, ref retValue);
+                        ConstDefine.maxTimesForOnlineAndReset, ref retValue);
                     break;
                 case WorkMode.EditMode:
                     retCode = this.SendCommand(command_changeToEditMode,
-                        100, ref retValue);
+                        ConstDefine.maxTimesForOffline, ref retValue);
                     break;
             }
             return (retCode);
@@ -724,13 +724,13 @@ namespace YFGW510Tool
         }
 
         /// <summary>
-        /// Allows 30 reads for the reply and does not parse it, so SUCCESS only means that some
+        /// Allows 30 reads for the reply and does not parse it, so Ret_OK only means that some
         /// reply arrived.
         /// </summary>
         public int Restart(ref string retValue)
         {
             // コマンド送信
-            int retCode = this.SendCommand(command_restart, 30, ref retValue);
+            int retCode = this.SendCommand(command_restart, ConstDefine.maxTimesForOnlineAndReset, ref retValue);
             return (retCode);
         }
 

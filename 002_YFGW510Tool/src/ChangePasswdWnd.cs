@@ -37,16 +37,16 @@ namespace YFGW510Tool
             // succeeds, and setting DialogResult closes the dialog.
             int ret = ErrorCheck();
 
-            if (ret == 0)
+            if (ret == ErrorCode.Ret_OK)
             {
                 ret = GlobalSysData.accessor.ChangePasswd(isFirstChange, newPwd, ref retStr);
             }
-            if (ret == 0)
+            if (ret == ErrorCode.Ret_OK)
             {
                 ret = GlobalSysData.accessor.Save(ref retStr);
             }
 
-            if (ret == 0)
+            if (ret == ErrorCode.Ret_OK)
             {
                 GlobalSysData.passwd = newPwd;
                 DialogResult = DialogResult.OK;
@@ -57,27 +57,28 @@ namespace YFGW510Tool
 
         private int ErrorCheck()
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             // Compared with the password the tool holds, not checked on the gateway.
             if (textBoxOldPwd.Text != GlobalSysData.passwd)
             {
-                ret = 104;
+                ret = ErrorCode.Ret_OldPwdIsNG;
             }
 
-            if (ret == 0)
+            if (ret == ErrorCode.Ret_OK)
             {
                 int len = textBoxNewPwd.Text.Length;
                 // Accepted lengths are 1 to 8 characters, or exactly 16.
-                if ((len == 0) || ((len > 8) && (len < 16)) || (len > 16))
+                if ((len == 0) || ((len > ConstDefine.userPwdMaxLength) && (len < ConstDefine.engineerPwdLength)) ||
+                    (len > ConstDefine.engineerPwdLength))
                 {
-                    ret = 101;
+                    ret = ErrorCode.Ret_InputFormatErr;
                 }
             }
 
-            if ((ret == 0) && (textBoxNewPwd.Text != textBoxRetypePwd.Text))
+            if ((ret == ErrorCode.Ret_OK) && (textBoxNewPwd.Text != textBoxRetypePwd.Text))
             {
-                ret = 105;
+                ret = ErrorCode.Ret_PwdIsNotMatch;
             }
 
             return (ret);

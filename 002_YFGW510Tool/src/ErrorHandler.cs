@@ -64,18 +64,18 @@ namespace YFGW510Tool
 
             switch (errCode)
             {
-                // 0 and 13 show nothing. 4 shows the message and then restarts the application, so
-                // code after this call does not run. 8 goes only to the label and is not shown
-                // when the label is null.
-                case 0:
+                // Ret_OK and Ret_NeedToChangePasswd show nothing. Ret_NeedToReLogIn shows the
+                // message and then restarts the application, so code after this call does not
+                // run. Ret_LogInNG goes only to the label and is not shown when the label is null.
+                case ErrorCode.Ret_OK:
                     break;
-                case 4:
+                case ErrorCode.Ret_NeedToReLogIn:
                     YFGWMessageBox.Show(MessageType.ERROR, msg);
                     GUIMethod.ReLogIn();
                     break;
-                case 13:
+                case ErrorCode.Ret_NeedToChangePasswd:
                     break;
-                case 8:
+                case ErrorCode.Ret_LogInNG:
                     if (label != null)
                     {
                         label.Text = msg;

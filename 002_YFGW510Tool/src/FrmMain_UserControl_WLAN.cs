@@ -235,42 +235,42 @@ namespace YFGW510Tool
             int err = GlobalSysData.accessor.SetWLAN_SSID(this.portType, ssid, ref errMessage);
             GUIMethod.SetControlForeColor(err, textBoxSSID);
 
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                 err = GlobalSysData.accessor.SetWLAN_NetworkKey(this.portType, networkKey, ref errMessage);
                 GUIMethod.SetControlForeColor(err, textBoxNetworkKey);
             }
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                 err = GlobalSysData.accessor.SetWLAN_Band(this.portType, band, ref errMessage);
                 GUIMethod.SetControlForeColor(err, comboBoxBand);
             }
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                 err = GlobalSysData.accessor.SetWLAN_Channel(this.portType, channel, ref errMessage);
                 GUIMethod.SetControlForeColor(err, comboBoxChannel);
             }
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                 err = GlobalSysData.accessor.SetWLAN_DataRate(this.portType, Rate, ref errMessage);
                 GUIMethod.SetControlForeColor(err, comboBoxDataRate);
             }
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                 err = GlobalSysData.accessor.Save(ref errMessage);
             }
             // The changed flag stays set after any failed write or save, so CheckAllDataSaved
             // keeps reporting unsaved data.
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                 isDataChanged = false;
             }
 
             // エラー表示
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
 
-                string errString = ErrorHandler.GetErrorString(14);
+                string errString = ErrorHandler.GetErrorString(ErrorCode.Ret_SaveOK);
                 Welbetor.IA.Field.ISA100.FWMC.Common.YFGWMessageBox.Show( Welbetor.IA.Field.ISA100.FWMC.Common.MessageType.Infomation, errString);
             }
             else

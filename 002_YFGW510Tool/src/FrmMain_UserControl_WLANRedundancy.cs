@@ -145,31 +145,31 @@ namespace YFGW510Tool
            string hysteresis = this.comboBoxHysteresis.Text;
            
            // The initial port is written before hysteresis. Hysteresis and Save run only if the
-           // earlier step returned 0.
+           // earlier step returned Ret_OK.
            int err = GlobalSysData.accessor.SetInitPort( initPort, ref errMessage);
            GUIMethod.SetControlForeColor(err, comboBoxInitPort);
 
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                  err = GlobalSysData.accessor.SetHysteresis( hysteresis, ref errMessage);
                  GUIMethod.SetControlForeColor(err, comboBoxHysteresis);
             }
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                 err = GlobalSysData.accessor.Save(ref errMessage);
             }
                
             // After a failed step the changed flag stays set, so the page still reports unsaved
             // data.
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
                 isDataChanged = false;
             }
 
             // エラー表示
-            if (err == 0)
+            if (err == ErrorCode.Ret_OK)
             {
-                string errString = ErrorHandler.GetErrorString(14);
+                string errString = ErrorHandler.GetErrorString(ErrorCode.Ret_SaveOK);
                 Welbetor.IA.Field.ISA100.FWMC.Common.YFGWMessageBox.Show(Welbetor.IA.Field.ISA100.FWMC.Common.MessageType.Infomation, errString);
             }
             else

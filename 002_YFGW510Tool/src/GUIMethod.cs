@@ -15,7 +15,7 @@ namespace YFGW510Tool
             // Any nonzero result gets the warning colour, not only known error codes.
             switch (retValue)
             {
-                case 0:
+                case ErrorCode.Ret_OK:
                     ctrl.ForeColor = ConstDefine.normalForeColor;
                     break;
                 default:

@@ -16,7 +16,7 @@ namespace YFGW510Tool
             // checks read them.
             int result = SetGlobalSysData();
             ErrorHandler.Handle(result);
-            if (result == 0)
+            if (result == ErrorCode.Ret_OK)
             {
                 // Starts as the backbone page because it is the tab shown first; the leave check
                 // reads currentPage.
@@ -52,7 +52,7 @@ namespace YFGW510Tool
             // changes.
             if (currentPage.CheckAllDataSaved() == false)
             {
-                string message = ErrorHandler.GetErrorString(103);
+                string message = ErrorHandler.GetErrorString(ErrorCode.Ret_NoSaveWhenChangeScreen);
                 if (System.Windows.Forms.DialogResult.Cancel == YFGWMessageBox.Show(MessageType.QUESTION, message))
                 {
                     e.Cancel = true;
@@ -120,14 +120,14 @@ namespace YFGW510Tool
         private int SetGlobalSysData()
         {
             string message = "";
-            // Each read runs only if the previous one returned 0, so the first error code is
+            // Each read runs only if the previous one returned Ret_OK, so the first error code is
             // returned.
             int result = GlobalSysData.accessor.GetUserType(ref GlobalSysData.userType, ref message);
-            if (result == 0)
+            if (result == ErrorCode.Ret_OK)
             {
                 result = GlobalSysData.accessor.GetWorkMode(ref GlobalSysData.workMode, ref message);
             }
-            if (result == 0)
+            if (result == ErrorCode.Ret_OK)
             {
                 result = GlobalSysData.accessor.GetWLANInfor(ref GlobalSysData.wlanInfor, ref message);
             }

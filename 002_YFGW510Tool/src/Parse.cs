@@ -124,18 +124,18 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseLogIn(string value)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
-            // Checked before the change-password text, so a reply holding both returns 8. 8 is a
-            // rejected password and 13 a forced first-time change; any other reply counts as
-            // logged in.
+            // Checked before the change-password text, so a reply holding both returns
+            // Ret_LogInNG, a rejected password; Ret_NeedToChangePasswd is a forced first-time
+            // change, and any other reply counts as logged in.
             if (value.Contains(mark_LogInFaied) == true)
             {
-                ret = 8;
+                ret = ErrorCode.Ret_LogInNG;
             }
             else if (value.Contains(mark_NeedToChangePasswd) == true)
             {
-                ret = 13;
+                ret = ErrorCode.Ret_NeedToChangePasswd;
             }
             return (ret);
         }
@@ -147,12 +147,12 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseChangePwd(string value)
         {
-            // Failure is the default; only the exact success text gives 0.
-            int ret = 7;
+            // Failure is the default; only the exact success text gives Ret_OK.
+            int ret = ErrorCode.Ret_ChangePassedFailed;
 
             if (value.Contains(mark_ChangePwdOK) == true)
             {
-                ret = 0;
+                ret = ErrorCode.Ret_OK;
             }
 
             return (ret);
@@ -170,7 +170,7 @@ namespace YFGW510Tool
         public static int ParseBackboneIF(ref BackboneIFData data, string value_getInit,
             string value_getLANMac, string value_getWLANMac, string value_getICLMac)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             data.devTag = GetStringFromValue(value_getInit, mark_DevTag);
             data.passwd = GetStringFromValue(value_getInit, mark_Passwd);
@@ -200,13 +200,13 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseSetInit(string value)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
-            // Only the explicit failure text gives 6; any other reply, including an empty one,
-            // counts as success.
+            // Only the explicit failure text gives Ret_SaveNG; any other reply, including an empty
+            // one, counts as success.
             if (value.Contains(mark_SetInitNG) == true)
             {
-                ret = 6;
+                ret = ErrorCode.Ret_SaveNG;
             }
 
             return (ret);
@@ -220,7 +220,7 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseWLANC1(ref WLANData data, string retValue)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             data.SSID = GetStringFromValue(retValue, mark_WLANC1_SSID);
             // A missing line yields an empty string, on which byte.Parse throws FormatException; a
@@ -243,7 +243,7 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseWLANC2(ref WLANData data, string retValue)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             data.SSID = GetStringFromValue(retValue, mark_WLANC2_SSID);
             // Same rules as for C1: byte.Parse throws on a missing or out-of-range value.
@@ -264,7 +264,7 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseWLANRedundancy(ref WLANRedundancyData data, string retValue)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             // byte.Parse throws if either line is missing; the hysteresis text is kept as read.
             data.initialPort = (WLANPortType)byte.Parse(GetStringFromValue(retValue, mark_Iniport));
@@ -281,7 +281,7 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseAntenna(ref AntennaData data, string retValue)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             // The gateway reports these values scaled by 10, and each is divided by 10 for
             // display, so "25" becomes "2.5". A missing or unparsable value becomes an empty
@@ -317,7 +317,7 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseVersionInfor(ref VersionInforData data, string value_getoptinfo, string value_getrevinfo)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             data.vendor = GetStringFromValue(value_getoptinfo, mark_Vendor);
             data.model = GetStringFromValue(value_getoptinfo, mark_Model);
@@ -342,13 +342,13 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseUserType(ref UserType userType, string value)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             // On failure, userType keeps the value the caller passed in. Any value without
             // "Engineer" maps to User.
             if (value.Contains(mark_GetUserTypeNG) == true)
             {
-                ret = 9;
+                ret = ErrorCode.Ret_GetUserTypeNG;
             }
             else
             {
@@ -367,13 +367,13 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseWorkMode(ref WorkMode workMode, string value)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             // On failure, workMode keeps its value. Only "OfflineMode" maps to EditMode; anything
             // else, including a missing line, maps to DisplayMode.
             if (value.Contains(mark_GetWorkModeNG) == true)
             {
-                ret = 10;
+                ret = ErrorCode.Ret_GetWorkModeNG;
             }
             else
             {
@@ -392,7 +392,7 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseWLANInfor(ref WLANInfor wlanInfor, string value)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
             // Whether each WLAN controller is fitted is read from its firmware revision line,
             // where "-" marks it absent. A missing line gives an empty string, which counts as
             // fitted.
@@ -410,12 +410,12 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseInitPwd(string value)
         {
-            // Failure is the default; only the success text gives 0.
-            int ret = 11;
+            // Failure is the default; only the success text gives Ret_OK.
+            int ret = ErrorCode.Ret_InitPwdNG;
 
             if (value.Contains(mark_InitPwdOK) == true)
             {
-                ret = 0;
+                ret = ErrorCode.Ret_OK;
             }
 
             return (ret);
@@ -428,41 +428,42 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseStartBOOTP(string value)
         {
-            int ret = 12;
+            int ret = ErrorCode.Ret_StartBOOTPNG;
 
             // Succeeds only when the gateway reports it is waiting for a firmware download.
             if (value.Contains(mark_StartBOOTPOK) == true)
             {
-                ret = 0;
+                ret = ErrorCode.Ret_OK;
             }
 
             return (ret);
         }
 
         /// <summary>
-        /// Classifies a console banner: 4 login prompt, 2 locked after repeated login failures, 3
-        /// locked after engineer timeout, 5 busy with a Telnet session, 0 none of these. The first
-        /// match in this order wins.
+        /// Classifies a console banner: Ret_NeedToReLogIn login prompt, Ret_LogInOverMaxTimes
+        /// locked after repeated login failures, Ret_510IsFirbidded locked after engineer timeout,
+        /// Ret_IsTelnetUsing busy with a Telnet session, Ret_OK none of these. The first match in
+        /// this order wins.
         /// </summary>
         public static int Parse510Status(string value)
         {
-            int ret = 0;
+            int ret = ErrorCode.Ret_OK;
 
             if (value.Contains(mark_NeedToLogIn) == true)
             {
-                ret = 4;
+                ret = ErrorCode.Ret_NeedToReLogIn;
             }
             else if (value.Contains(mark_LogInOverMaxTimes) == true)
             {
-                ret = 2;
+                ret = ErrorCode.Ret_LogInOverMaxTimes;
             }
             else if (value.Contains(mark_510IsFirbidded) == true)
             {
-                ret = 3;
+                ret = ErrorCode.Ret_510IsFirbidded;
             }
             else if (value.Contains(mark_IsTelnetUsing) == true)
             {
-                ret = 5;
+                ret = ErrorCode.Ret_IsTelnetUsing;
             }
 
             return (ret);
@@ -475,12 +476,12 @@ namespace YFGW510Tool
         /// <returns>解析の結果(0:成功 !0:エラーコード)</returns>
         public static int ParseSave(string value)
         {
-            // Shares code 6 with a failed set-init. Only the saved-to-flash text gives 0.
-            int ret = 6;
+            // Shares Ret_SaveNG with a failed set-init. Only the saved-to-flash text gives Ret_OK.
+            int ret = ErrorCode.Ret_SaveNG;
 
             if (value.Contains(mark_SaveOK) == true)
             {
-                ret = 0;
+                ret = ErrorCode.Ret_OK;
             }
 
             return (ret);

@@ -103,7 +103,7 @@ namespace YFGW510Tool
 
         public int Read(ref string readData)
         {
-            return Read(ref readData, 15);
+            return Read(ref readData, ConstDefine.maxTimesForCommon);
         }
 
         /// <summary>
