@@ -281,32 +281,32 @@ namespace YFGW510Tool
         {
             // Each reply is kept apart because ParseBackboneIF needs all four texts, while
             // retValue is overwritten by each step.
-            string temp1 = "", temp2 ="", temp3 = "", temp4 = "";
+            string initReply = "", lanMacReply = "", wlanMacReply = "", iclMacReply = "";
             
             // コマンド送信
-            int retCode = this.SendCommand(command_getInit, ref temp1);
-            retValue = temp1;
+            int retCode = this.SendCommand(command_getInit, ref initReply);
+            retValue = initReply;
 
             if (retCode == ErrorCode.Ret_OK)
             {
-                retCode = this.SendCommand(command_getLANMac, ref temp2);
-                retValue = temp2;
+                retCode = this.SendCommand(command_getLANMac, ref lanMacReply);
+                retValue = lanMacReply;
             }
             if (retCode == ErrorCode.Ret_OK)
             {
-                retCode = this.SendCommand(command_getWLANMac, ref temp3);
-                retValue = temp3;
+                retCode = this.SendCommand(command_getWLANMac, ref wlanMacReply);
+                retValue = wlanMacReply;
             }
             if (retCode == ErrorCode.Ret_OK)
             {
-                retCode = this.SendCommand(command_getICLMac, ref temp4);
-                retValue = temp4;
+                retCode = this.SendCommand(command_getICLMac, ref iclMacReply);
+                retValue = iclMacReply;
             }
 
             // パース
             if (retCode == ErrorCode.Ret_OK)
             {
-                retCode = Parse.ParseBackboneIF(ref data, temp1, temp2, temp3, temp4);
+                retCode = Parse.ParseBackboneIF(ref data, initReply, lanMacReply, wlanMacReply, iclMacReply);
             }
 
             return (retCode);
@@ -315,8 +315,8 @@ namespace YFGW510Tool
         public int SetDevTag(string devTag, ref string retValue)
         {
             // setinitコマンド
-            string temp1 = string.Format(command_setDevTag, devTag);
-            int retCode = SetInit(temp1, ref retValue);
+            string commandText = string.Format(command_setDevTag, devTag);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -324,8 +324,8 @@ namespace YFGW510Tool
         public int SetPasswd(string pwd, ref string retValue)
         {
             // setinitコマンド
-            string temp1 = string.Format(command_setPasswd, pwd);
-            int retCode = SetInit(temp1, ref retValue, true);
+            string commandText = string.Format(command_setPasswd, pwd);
+            int retCode = SetInit(commandText, ref retValue, true);
 
             return (retCode);
         }
@@ -337,18 +337,18 @@ namespace YFGW510Tool
         public int ChangePasswd(bool isFirstChange, string pwd, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             if (isFirstChange == true)
             {
-                temp1 = pwd;
+                commandText = pwd;
             }
             else
             {
-                temp1 = string.Format(command_changePasswd, pwd);
+                commandText = string.Format(command_changePasswd, pwd);
             }
 
             // コマンド送信
-            int retCode = this.SendCommand(temp1, ConstDefine.maxTimesForCommon, ref retValue, true, true);
+            int retCode = this.SendCommand(commandText, ConstDefine.maxTimesForCommon, ref retValue, true, true);
 
             // パース
             if (retCode == ErrorCode.Ret_OK)
@@ -390,24 +390,24 @@ namespace YFGW510Tool
         }
 
         /// <summary>
-        /// If portType is neither WLANC1 nor WLANC2, temp1 stays empty and an empty line is still
+        /// If portType is neither WLANC1 nor WLANC2, commandText stays empty and an empty line is still
         /// sent through SetInit; the same holds for the other per-port and per-antenna setters
         /// below.
         /// </summary>
         public int SetWLAN_SSID(WLANPortType portType, string SSID, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             switch (portType)
             {
                 case WLANPortType.WLANC1:
-                    temp1 = string.Format(command_setWLANC1_SSID, SSID);
+                    commandText = string.Format(command_setWLANC1_SSID, SSID);
                     break;
                 case WLANPortType.WLANC2:
-                    temp1 = string.Format(command_setWLANC2_SSID, SSID);
+                    commandText = string.Format(command_setWLANC2_SSID, SSID);
                     break;
             }
-            int retCode = SetInit(temp1, ref retValue);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -415,18 +415,18 @@ namespace YFGW510Tool
         public int SetWLAN_NetworkKey(WLANPortType portType, string networkKey, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             switch (portType)
             {
                 case WLANPortType.WLANC1:
-                    temp1 = string.Format(command_setWLANC1_NetworkKey, networkKey);
+                    commandText = string.Format(command_setWLANC1_NetworkKey, networkKey);
                     break;
                 case WLANPortType.WLANC2:
-                    temp1 = string.Format(command_setWLANC2_NetworkKey, networkKey);
+                    commandText = string.Format(command_setWLANC2_NetworkKey, networkKey);
                     break;
             }
             // The network key is masked in the log, like the password.
-            int retCode = SetInit(temp1, ref retValue, true);
+            int retCode = SetInit(commandText, ref retValue, true);
 
             return (retCode);
         }
@@ -434,19 +434,19 @@ namespace YFGW510Tool
         public int SetWLAN_Band(WLANPortType portType, BandType band, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             switch (portType)
             {
                 case WLANPortType.WLANC1:
                     // The enum's byte value is what goes on the wire, so renumbering BandType,
                     // ChannelType or DataRateType changes what the device receives.
-                    temp1 = string.Format(command_setWLANC1_Band, ((byte)band).ToString());
+                    commandText = string.Format(command_setWLANC1_Band, ((byte)band).ToString());
                     break;
                 case WLANPortType.WLANC2:
-                    temp1 = string.Format(command_setWLANC2_Band, ((byte)band).ToString());
+                    commandText = string.Format(command_setWLANC2_Band, ((byte)band).ToString());
                     break;
             }
-            int retCode = SetInit(temp1, ref retValue);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -454,17 +454,17 @@ namespace YFGW510Tool
         public int SetWLAN_Channel(WLANPortType portType, ChannelType channel, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             switch (portType)
             {
                 case WLANPortType.WLANC1:
-                    temp1 = string.Format(command_setWLANC1_Channel, ((byte)channel).ToString());
+                    commandText = string.Format(command_setWLANC1_Channel, ((byte)channel).ToString());
                     break;
                 case WLANPortType.WLANC2:
-                    temp1 = string.Format(command_setWLANC2_Channel, ((byte)channel).ToString());
+                    commandText = string.Format(command_setWLANC2_Channel, ((byte)channel).ToString());
                     break;
             }
-            int retCode = SetInit(temp1, ref retValue);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -472,17 +472,17 @@ namespace YFGW510Tool
         public int SetWLAN_DataRate(WLANPortType portType, DataRateType dataRate, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             switch (portType)
             {
                 case WLANPortType.WLANC1:
-                    temp1 = string.Format(command_setWLANC1_DataRate, ((byte)dataRate).ToString());
+                    commandText = string.Format(command_setWLANC1_DataRate, ((byte)dataRate).ToString());
                     break;
                 case WLANPortType.WLANC2:
-                    temp1 = string.Format(command_setWLANC2_DataRate, ((byte)dataRate).ToString());
+                    commandText = string.Format(command_setWLANC2_DataRate, ((byte)dataRate).ToString());
                     break;
             }
-            int retCode = SetInit(temp1, ref retValue);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -510,8 +510,8 @@ namespace YFGW510Tool
         public int SetInitPort(WLANPortType portType, ref string retValue)
         {
             // コマンド生成
-            string temp1 = string.Format(command_setInitPort, ((byte)portType).ToString());
-            int retCode = SetInit(temp1, ref retValue);
+            string commandText = string.Format(command_setInitPort, ((byte)portType).ToString());
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -524,8 +524,8 @@ namespace YFGW510Tool
         public int SetHysteresis(string hysteresis, ref string retValue)
         {
             // コマンド生成
-            string temp1 = string.Format(command_setHysteresis, hysteresis);
-            int retCode = SetInit(temp1, ref retValue);
+            string commandText = string.Format(command_setHysteresis, hysteresis);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -550,26 +550,26 @@ namespace YFGW510Tool
         public int SetAntenna_AntennaGain(AntennaType antennaType, string antennaGain, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             switch (antennaType)
             {
                 case AntennaType.ISA100:
-                    temp1 = string.Format(command_setISA_Gain, antennaGain);
+                    commandText = string.Format(command_setISA_Gain, antennaGain);
                     break;
                 case AntennaType.WLANC1_2_4:
-                    temp1 = string.Format(command_setWLANC1_2_4_Gain, antennaGain);
+                    commandText = string.Format(command_setWLANC1_2_4_Gain, antennaGain);
                     break;
                 case AntennaType.WLANC1_5:
-                    temp1 = string.Format(command_setWLANC1_5_Gain, antennaGain);
+                    commandText = string.Format(command_setWLANC1_5_Gain, antennaGain);
                     break;
                 case AntennaType.WLANC2_2_4:
-                    temp1 = string.Format(command_setWLANC2_2_4_Gain, antennaGain);
+                    commandText = string.Format(command_setWLANC2_2_4_Gain, antennaGain);
                     break;
                 case AntennaType.WLANC2_5:
-                    temp1 = string.Format(command_setWLANC2_5_Gain, antennaGain);
+                    commandText = string.Format(command_setWLANC2_5_Gain, antennaGain);
                     break;
             }
-            int retCode = SetInit(temp1, ref retValue);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -577,26 +577,26 @@ namespace YFGW510Tool
         public int SetAntenna_CableLoss(AntennaType antennaType, string cableLoss, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             switch (antennaType)
             {
                 case AntennaType.ISA100:
-                    temp1 = string.Format(command_setISA_Loss, cableLoss);
+                    commandText = string.Format(command_setISA_Loss, cableLoss);
                     break;
                 case AntennaType.WLANC1_2_4:
-                    temp1 = string.Format(command_setWLANC1_2_4_Loss, cableLoss);
+                    commandText = string.Format(command_setWLANC1_2_4_Loss, cableLoss);
                     break;
                 case AntennaType.WLANC1_5:
-                    temp1 = string.Format(command_setWLANC1_5_Loss, cableLoss);
+                    commandText = string.Format(command_setWLANC1_5_Loss, cableLoss);
                     break;
                 case AntennaType.WLANC2_2_4:
-                    temp1 = string.Format(command_setWLANC2_2_4_Loss, cableLoss);
+                    commandText = string.Format(command_setWLANC2_2_4_Loss, cableLoss);
                     break;
                 case AntennaType.WLANC2_5:
-                    temp1 = string.Format(command_setWLANC2_5_Loss, cableLoss);
+                    commandText = string.Format(command_setWLANC2_5_Loss, cableLoss);
                     break;
             }
-            int retCode = SetInit(temp1, ref retValue);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -604,26 +604,26 @@ namespace YFGW510Tool
         public int SetAntenna_MaxEIRP(AntennaType antennaType, string maxEIRP, ref string retValue)
         {
             // コマンド生成
-            string temp1 = "";
+            string commandText = "";
             switch (antennaType)
             {
                 case AntennaType.ISA100:
-                    temp1 = string.Format(command_setISA_EIRP, maxEIRP);
+                    commandText = string.Format(command_setISA_EIRP, maxEIRP);
                     break;
                 case AntennaType.WLANC1_2_4:
-                    temp1 = string.Format(command_setWLANC1_2_4_EIRP, maxEIRP);
+                    commandText = string.Format(command_setWLANC1_2_4_EIRP, maxEIRP);
                     break;
                 case AntennaType.WLANC1_5:
-                    temp1 = string.Format(command_setWLANC1_5_EIRP, maxEIRP);
+                    commandText = string.Format(command_setWLANC1_5_EIRP, maxEIRP);
                     break;
                 case AntennaType.WLANC2_2_4:
-                    temp1 = string.Format(command_setWLANC2_2_4_EIRP, maxEIRP);
+                    commandText = string.Format(command_setWLANC2_2_4_EIRP, maxEIRP);
                     break;
                 case AntennaType.WLANC2_5:
-                    temp1 = string.Format(command_setWLANC2_5_EIRP, maxEIRP);
+                    commandText = string.Format(command_setWLANC2_5_EIRP, maxEIRP);
                     break;
             }
-            int retCode = SetInit(temp1, ref retValue);
+            int retCode = SetInit(commandText, ref retValue);
 
             return (retCode);
         }
@@ -638,21 +638,21 @@ namespace YFGW510Tool
         public int GetInfor_VersionInfor(ref VersionInforData data, ref string retValue)
         {
             // コマンド送信
-            string temp1 = "";
-            string temp2 = "";
+            string optInfoReply = "";
+            string revInfoReply = "";
             
-            int retCode = this.SendCommand(command_getoptinfo, ref temp1);
-            retValue = temp1;
+            int retCode = this.SendCommand(command_getoptinfo, ref optInfoReply);
+            retValue = optInfoReply;
             if (retCode == ErrorCode.Ret_OK)
             {
-                retCode = this.SendCommand(command_getrevinfo, ref temp2);
-                retValue = temp2;
+                retCode = this.SendCommand(command_getrevinfo, ref revInfoReply);
+                retValue = revInfoReply;
             }
 
             // パース
             if (retCode == ErrorCode.Ret_OK)
             {
-                retCode = Parse.ParseVersionInfor(ref data, temp1, temp2);
+                retCode = Parse.ParseVersionInfor(ref data, optInfoReply, revInfoReply);
             }
 
             return (retCode);

@@ -18,13 +18,11 @@ namespace YFGW510Tool
         public static void SetMessageList()
         {
             // メッセージ設定ファイル
-            MessageTextData msgData = new MessageTextData();
-
             // Encoding.Default is the system ANSI code page, and the message resource is decoded
             // through it.
             Stream strm = new MemoryStream(Encoding.Default.GetBytes(Properties.Resources.MessageText));
             // メッセージ情報の取得
-            msgData = (MessageTextData)CommonFileIO.ImportValueFromStream(msgData.GetType(), strm);
+            MessageTextData msgData = (MessageTextData)CommonFileIO.ImportValueFromStream(typeof(MessageTextData), strm);
 
             for (int i = 0; i < msgData.msgList.Count; i++)
             {

@@ -2,6 +2,8 @@ using System;
 
 using System.Windows.Forms;
 
+using Welbetor.IA.Field.ISA100.FWMC.Common;
+
 namespace YFGW510Tool
 {
     #region Subclasses
@@ -271,7 +273,7 @@ namespace YFGW510Tool
             {
 
                 string errString = ErrorHandler.GetErrorString(ErrorCode.Ret_SaveOK);
-                Welbetor.IA.Field.ISA100.FWMC.Common.YFGWMessageBox.Show( Welbetor.IA.Field.ISA100.FWMC.Common.MessageType.Infomation, errString);
+                YFGWMessageBox.Show(MessageType.Infomation, errString);
             }
             else
             { 

@@ -3,6 +3,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
+using Welbetor.IA.Field.ISA100.FWMC.Common;
+
 namespace YFGW510Tool
 {
     #region Subclasses
@@ -170,7 +172,7 @@ namespace YFGW510Tool
             if (err == ErrorCode.Ret_OK)
             {
                 string errString = ErrorHandler.GetErrorString(ErrorCode.Ret_SaveOK);
-                Welbetor.IA.Field.ISA100.FWMC.Common.YFGWMessageBox.Show(Welbetor.IA.Field.ISA100.FWMC.Common.MessageType.Infomation, errString);
+                YFGWMessageBox.Show(MessageType.Infomation, errString);
             }
             else
             {

@@ -41,9 +41,7 @@ namespace YFGW510Tool
         /// <returns>パス切り替え方法文字列</returns>
         public static string GetStringFromPathSwitchType(PathSwitchType pathSwitchType)
         {
-            string strPathSwitch = "";
-            strPathSwitch = pathSwitchType.ToString();
-            return (strPathSwitch);
+            return (pathSwitchType.ToString());
         }
 
         /// <summary>
@@ -53,10 +51,9 @@ namespace YFGW510Tool
         /// <returns>セキュリティ文字列</returns>
         public static string GetStringFromSecurityType(SecurityType secType)
         {
-            string strSecurity = "";
             // Members other than WPA1 and WPA2 show their enum name; a value with no named member
             // shows as its number.
-            strSecurity = secType.ToString();
+            string strSecurity = secType.ToString();
 
             switch (secType)
             {
@@ -77,9 +74,7 @@ namespace YFGW510Tool
         /// <returns></returns>
         public static string GetStringFromEncriptionType(EncriptionType encriptionType)
         {
-            string strEncription = "";
-            strEncription = encriptionType.ToString();
-            return (strEncription);
+            return (encriptionType.ToString());
         }
 
         /// <summary>

@@ -17,12 +17,8 @@ namespace YFGW510Tool
         public static InitData ReadConfigFile()
         {
             // The file name has no path, so it resolves against the current working directory.
-            string configuration = initDataFile;
-            InitData initData = new InitData();
             // The result may be null, and the caller checks for that.
-            initData = (InitData)CommonFileIO.ImportValueFromXML(initData.GetType(), configuration);
-
-            return initData;
+            return (InitData)CommonFileIO.ImportValueFromXML(typeof(InitData), initDataFile);
         }
     }
 }

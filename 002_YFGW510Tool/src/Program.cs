@@ -26,7 +26,7 @@ namespace YFGW510Tool
             // With no readable config the logger keeps its default level.
             if (initData != null)
             {
-                Logger.CurrentLevel = (LogLevel)initData.logLevel;
+                Logger.CurrentLevel = initData.logLevel;
             }
 
             LogInWnd logInWnd = new LogInWnd();

@@ -15,11 +15,9 @@ namespace YFGW510Tool
         /// </summary>
         public int UpdateGUI()
         {
-            WorkMode currentMode = GlobalSysData.workMode;
-
             // Only these two modes exist; the save button and the tag and password fields follow
             // the mode, while the MAC boxes stay disabled from the designer.
-            switch (currentMode)
+            switch (GlobalSysData.workMode)
             {
                 case WorkMode.DisplayMode:
                     GUIMethod.SetBtnEnabled(btnSave, false);
@@ -44,15 +42,15 @@ namespace YFGW510Tool
 
             // The same data object is reused on every refresh and passed by reference, so the
             // accessor fills it in place.
-            int ret = this.ReadData(ref backboneIDData);
-            textBoxDevTag.Text = backboneIDData.devTag;
-            this.checkBoxDefaultPasswdON.Checked = backboneIDData.defaultPasswdOn;
-            this.textBoxPasswd.Text = backboneIDData.passwd;
+            int ret = this.ReadData(ref backboneIFData);
+            textBoxDevTag.Text = backboneIFData.devTag;
+            this.checkBoxDefaultPasswdON.Checked = backboneIFData.defaultPasswdOn;
+            this.textBoxPasswd.Text = backboneIFData.passwd;
 
-            this.textBoxMACLAN.Text = backboneIDData.macAddr_LAN;
-            this.textBoxMACWLAN1.Text = backboneIDData.macAddr_WLAN1;
-            this.textBoxMACWLAN2.Text = backboneIDData.macAddr_WLAN2;
-            this.textBoxMACICL.Text = backboneIDData.macAddr_ICL;
+            this.textBoxMACLAN.Text = backboneIFData.macAddr_LAN;
+            this.textBoxMACWLAN1.Text = backboneIFData.macAddr_WLAN1;
+            this.textBoxMACWLAN2.Text = backboneIFData.macAddr_WLAN2;
+            this.textBoxMACICL.Text = backboneIFData.macAddr_ICL;
 
             // Filling the boxes by code does not fire KeyPress, so the page is marked as saved
             // only after all fields are set.
@@ -71,14 +69,13 @@ namespace YFGW510Tool
         private int ReadData(ref BackboneIFData data)
         {
             string strLog = "";
-            int retVal = GlobalSysData.accessor.GetInfor_BackboneIF(ref data, ref strLog);
-            return retVal;
+            return GlobalSysData.accessor.GetInfor_BackboneIF(ref data, ref strLog);
         }
 
         /// <summary>
         /// Keeps the last values read from the device; it is created once, so it is never null.
         /// </summary>
-        private BackboneIFData backboneIDData = new BackboneIFData();
+        private BackboneIFData backboneIFData = new BackboneIFData();
 
         /// <summary>
         /// A page counts as saved until a key is accepted or the default password box is toggled.
@@ -138,9 +135,9 @@ namespace YFGW510Tool
 
         private void UpdateData()
         {
-            this.backboneIDData.devTag = this.textBoxDevTag.Text;
-            this.backboneIDData.passwd = this.textBoxPasswd.Text;
-            this.backboneIDData.defaultPasswdOn = this.checkBoxDefaultPasswdON.Checked;
+            this.backboneIFData.devTag = this.textBoxDevTag.Text;
+            this.backboneIFData.passwd = this.textBoxPasswd.Text;
+            this.backboneIFData.defaultPasswdOn = this.checkBoxDefaultPasswdON.Checked;
         }
 
         private void OnCheckBoxDefaultPasswdON_CheckedChanged(object sender, System.EventArgs e)
@@ -160,10 +157,10 @@ namespace YFGW510Tool
             if (InputCheck.BackboneIFPwdCheck(e))
             {
                 isDataChanged = true;
-                System.Windows.Forms.TextBox currentBxt = sender as System.Windows.Forms.TextBox;
-                if (currentBxt != null)
+                System.Windows.Forms.TextBox textBox = sender as System.Windows.Forms.TextBox;
+                if (textBox != null)
                 {
-                    currentBxt.ForeColor = ConstDefine.normalForeColor;
+                    textBox.ForeColor = ConstDefine.normalForeColor;
                 }
             }
             else
@@ -177,10 +174,10 @@ namespace YFGW510Tool
             if (InputCheck.DevTagCheck(e))
             {
                 isDataChanged = true;
-                System.Windows.Forms.TextBox currentBxt = sender as System.Windows.Forms.TextBox;
-                if (currentBxt != null)
+                System.Windows.Forms.TextBox textBox = sender as System.Windows.Forms.TextBox;
+                if (textBox != null)
                 {
-                    currentBxt.ForeColor = ConstDefine.normalForeColor;
+                    textBox.ForeColor = ConstDefine.normalForeColor;
                 }
             }
             else
