@@ -86,7 +86,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             try
             {
                 if (ServerIPandPortSet(ip, port) == false)
-                    return -200;  
+                    return ErrCode.Err_SetUpConnection;  
                 
                 // Creat the socket, connect to the GW
                 socketSendReceive = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -101,10 +101,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             }
             catch (SocketException)
             {
-                return -200;
+                return ErrCode.Err_SetUpConnection;
             }
 
-            return 0;
+            return ErrCode.Ret_OK;
         }
 
         // the payload may not contain all the data information
@@ -118,8 +118,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                     byte[] dataToSendByte = new byte[payloadToSend.Length + 4]; //New coding format
                     uint payLoadLenth = (uint)payloadToSend.Length;
-                    byte[] PayLoadLenArray = new byte[ 4 ];
-                    PayLoadLenArray = BitConverter.GetBytes(payLoadLenth); //Length converto byte
+                    byte[] PayLoadLenArray = BitConverter.GetBytes(payLoadLenth); //Length converto byte
                     
                     Array.Copy(PayLoadLenArray, 0, dataToSendByte, 0, 4);
                     Array.Copy(payloadToSend, 0, dataToSendByte, 4, payloadToSend.Length);
@@ -147,18 +146,18 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                             break;
                     }
 
-                    return -201;
+                    return ErrCode.Err_SendDataToYFGW410;
                 }
                 catch (Exception ca_e)
                 {
                     Logger.Putlog("Exception in " + System.Reflection.MethodBase.GetCurrentMethod(), LogLevel.ToolError);
                     Logger.Putlog(ca_e.Message, LogLevel.ToolError);
                     Logger.Putlog(ca_e.StackTrace, LogLevel.ToolError);
-                    return -201;
+                    return ErrCode.Err_SendDataToYFGW410;
                 }
-                return 0;
+                return ErrCode.Ret_OK;
             }
-            return -201;
+            return ErrCode.Err_SendDataToYFGW410;
         }
 
         // shutdown and close the socket
@@ -184,10 +183,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 Logger.Putlog(e.Message + "\n" + e.SocketErrorCode + ":" + e.ErrorCode, LogLevel.ToolError);
                 socketSendReceive.Close();
                 socketSendReceive = null;
-            	return -204;
+            	return ErrCode.Err_CloseConnection;
             }
 
-            return 0;
+            return ErrCode.Ret_OK;
         }
 
         private int GetWantedDataFromYF410( byte[] packetdata, int dataLength)
@@ -196,13 +195,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 if ((dataLength >= 4))
                 {
-                    UInt32 payloadLength = 0;
-
-                    payloadLength = YFGW410IFCommonlAlgorithm.BytesToUint(packetdata, 0);
+                    UInt32 payloadLength = YFGW410IFCommonlAlgorithm.BytesToUint(packetdata, 0);
                     //less than one packet
                     if ((dataLength - 4) < payloadLength)
                     {
-                        return -202;
+                        return ErrCode.Err_RecvDataFromYFGW410;
                     }
                     payload[0] = new byte[payloadLength];
                     if ((dataLength - 4) != payloadLength)
@@ -216,13 +213,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                             if ((dataLength - payloadLength) > 4)
                             {
-                                UInt32 payloadLength1 = 0;
-
-                                payloadLength1 = YFGW410IFCommonlAlgorithm.BytesToUint(packetdata, (int)payloadLength + 4);
+                                UInt32 payloadLength1 = YFGW410IFCommonlAlgorithm.BytesToUint(packetdata, (int)payloadLength + 4);
 
                                 if ((dataLength - 4 - payloadLength - 4) < payloadLength1)
                                 {
-                                    return -202;
+                                    return ErrCode.Err_RecvDataFromYFGW410;
                                 }
 
                                 payload[1] = new byte[payloadLength1];
@@ -231,28 +226,28 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                                 DecryptionDataStream(payload[0]);
                                 DecryptionDataStream(payload[1]);
-                                return 0;
+                                return ErrCode.Ret_OK;
 
                             }
                             else
                             {
-                                return -202;
+                                return ErrCode.Err_RecvDataFromYFGW410;
                             }
                         }
                         //less than one packet
                         else if ((dataLength - 4) < payloadLength)
                         {
-                            return -202;
+                            return ErrCode.Err_RecvDataFromYFGW410;
                         }
                     }
                     Array.Copy(packetdata, 4, payload[0], 0, dataLength - 4);
 
                     DecryptionDataStream(payload[0]);
-                    return 0;
+                    return ErrCode.Ret_OK;
                 }
                 else
                 {
-                    return -202;
+                    return ErrCode.Err_RecvDataFromYFGW410;
                 }
             }
             catch (Exception ca_e)
@@ -260,7 +255,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 Logger.Putlog("Exception in " + System.Reflection.MethodBase.GetCurrentMethod(), LogLevel.ToolError);
                 Logger.Putlog(ca_e.Message, LogLevel.ToolError);
                 Logger.Putlog(ca_e.StackTrace, LogLevel.ToolError);
-                return -202;
+                return ErrCode.Err_RecvDataFromYFGW410;
             }
         }
 
@@ -285,9 +280,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         //TCP connect breakdown or closed by other actively
                         break;
                     }
-                    else if (GetWantedDataFromYF410(dataRecved, positionForRecvedData) != -202)
+                    else if (GetWantedDataFromYF410(dataRecved, positionForRecvedData) != ErrCode.Err_RecvDataFromYFGW410)
                     {
-                        return 0;
+                        return ErrCode.Ret_OK;
                     }
                 }while(recvReturn >= 0);
             }
@@ -298,7 +293,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 switch (e.ErrorCode)
                 {
                     case 10060: // TCP connection overtime
-                        return -203;
+                        return ErrCode.Err_RecvDataTimeOut;
                     case 10061: //actively rejected, so the TCP connection failed
                         Logger.Putlog("Server Error!", LogLevel.ToolError);
                         break;
@@ -311,33 +306,31 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     case 10059: //A file handle has been placed on the limit
                         break;
                 }
-                return -202;
+                return ErrCode.Err_RecvDataFromYFGW410;
             }
             catch (Exception ca_e)
             {
                 Logger.Putlog("Exception in " + System.Reflection.MethodBase.GetCurrentMethod(), LogLevel.ToolError);
                 Logger.Putlog(ca_e.Message, LogLevel.ToolError);
                 Logger.Putlog(ca_e.StackTrace, LogLevel.ToolError);
-                return -202;
+                return ErrCode.Err_RecvDataFromYFGW410;
             }
             // The loop only ends when the connection closed before a whole packet arrived
-            return -202;
+            return ErrCode.Err_RecvDataFromYFGW410;
         }
 
         // Encrypt FWMC data stream
         public int EncryptionDataStream(byte[] dataStream)
         {
-            int reslut = 0;
             ccm_sec.EncryptPayload(dataStream, (uint)dataStream.Length);
-            return reslut;
+            return ErrCode.Ret_OK;
         }
 
         // Decrypt FWMC data stream
         public int DecryptionDataStream(byte[] dataStream)
         {
-            int reslut = 0;
             ccm_sec.DecryptPayload(dataStream, (uint)dataStream.Length);
-            return reslut;
+            return ErrCode.Ret_OK;
         }
     }
 }

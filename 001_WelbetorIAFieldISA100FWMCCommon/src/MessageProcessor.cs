@@ -272,73 +272,73 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         switch ((OperationCodeRead)opCode)
                         {
                             case OperationCodeRead.UlMonOneDevInfoEnts:
-                                destinationStruct = (MonUploadOneDevInfo)Marshal.PtrToStructure(intPtr, typeof(MonUploadOneDevInfo));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(MonUploadOneDevInfo));
                                 break;
                             case OperationCodeRead.UlMonAllDevsInfoEnts:
-                                destinationStruct = (MonUploadAllDevsInfo)Marshal.PtrToStructure(intPtr, typeof(MonUploadAllDevsInfo));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(MonUploadAllDevsInfo));
                                 break;
                             case OperationCodeRead.UlCfgConcentratorObjects:
-                                destinationStruct = (CfgDownUploadConcentratorObjects)Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadConcentratorObjects));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadConcentratorObjects));
                                 break;
                             case OperationCodeRead.UlCfgDispersionAndCFObjects:
-                                destinationStruct = (CfgDownUploadDispersionAndCFObjects)Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadDispersionAndCFObjects));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadDispersionAndCFObjects));
                                 break;
                             case OperationCodeRead.UlCfgCollectionEnts:
-                                destinationStruct = (CfgDownUploadEntitySet)Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadEntitySet));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadEntitySet));
                                 break;
                             case OperationCodeRead.UlCfgMonShareEntities:
-                                destinationStruct = (CfgDownUploadMonShareEntities)Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadMonShareEntities));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadMonShareEntities));
                                 break;
                             case OperationCodeRead.UlCfgUsrAcctsAndInputRegist:
-                                destinationStruct = (CfgDownUploadInputReg)Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadInputReg));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(CfgDownUploadInputReg));
                                 break;
                             case OperationCodeRead.ReadYFGW410Status:
-                                destinationStruct = (YFGW410UTCTime)Marshal.PtrToStructure(intPtr, typeof(YFGW410UTCTime));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(YFGW410UTCTime));
                                 break;
                             case OperationCodeRead.ReadAllApplyExecStage:
-                                destinationStruct = (CfgUpStageNumber)Marshal.PtrToStructure(intPtr, typeof(CfgUpStageNumber));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(CfgUpStageNumber));
                                 break;
                             case OperationCodeRead.ReadImageStatus:
-                                destinationStruct = (ReadImageStatusResponse)Marshal.PtrToStructure(intPtr, typeof(ReadImageStatusResponse));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(ReadImageStatusResponse));
                                 break;
                             case OperationCodeRead.UlUserAccounts:
-                                destinationStruct = (UserAccountsFromDB)Marshal.PtrToStructure(intPtr, typeof(UserAccountsFromDB));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(UserAccountsFromDB));
                                 break;
                             case OperationCodeRead.UlMonDownloadBFirmStatus:
-                                destinationStruct = (Entity_L_ENT_DELIVERY_SERVICE)Marshal.PtrToStructure(intPtr, typeof(Entity_L_ENT_DELIVERY_SERVICE));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(Entity_L_ENT_DELIVERY_SERVICE));
                                 break;
                             case OperationCodeRead.UlMonDownloadRFirmStatus:
-                                destinationStruct = (Entity_L_ENT_DEVICE_DOWNLOAD_STATUS)Marshal.PtrToStructure(intPtr, typeof(Entity_L_ENT_DEVICE_DOWNLOAD_STATUS));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(Entity_L_ENT_DEVICE_DOWNLOAD_STATUS));
                                 break;
                             case OperationCodeRead.UlMonDownloadSFirmStatus:
-                                destinationStruct = (Entity_L_ENT_UAP_DOWNLOAD_STATUS)Marshal.PtrToStructure(intPtr, typeof(Entity_L_ENT_UAP_DOWNLOAD_STATUS));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(Entity_L_ENT_UAP_DOWNLOAD_STATUS));
                                 break;
                             case OperationCodeRead.CFGReadRedundantAndIndex:
-                                destinationStruct = (CFGReadGeneralInfo)Marshal.PtrToStructure(intPtr, typeof(CFGReadGeneralInfo));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(CFGReadGeneralInfo));
                                 break;
                             case OperationCodeRead.CFGReadStageResults:
-                                destinationStruct = (CFGReadReserved2Struct)Marshal.PtrToStructure(intPtr, typeof(CFGReadReserved2Struct));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(CFGReadReserved2Struct));
                                 break;
                             case OperationCodeRead.MNTReadYFGW410Version:
-                                destinationStruct = (MNTReadY410VersionStruct)Marshal.PtrToStructure(intPtr, typeof(MNTReadY410VersionStruct));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(MNTReadY410VersionStruct));
                                 break;
                             case OperationCodeRead.ReadYFGW410TimeOffset:
-                                destinationStruct = (ReadTimeOffsetStruct)Marshal.PtrToStructure(intPtr, typeof(ReadTimeOffsetStruct));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(ReadTimeOffsetStruct));
                                 break;
                             case OperationCodeRead.READ_MON_DS_DEV_VERSION:
-                                destinationStruct = (Entity_L_ENT_DELIVERY_SERVICE)Marshal.PtrToStructure(intPtr, typeof(Entity_L_ENT_DELIVERY_SERVICE));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(Entity_L_ENT_DELIVERY_SERVICE));
                                 break;
                             case OperationCodeRead.LTReadKeyCode:
-                                destinationStruct = (LTReadKeyCodeStruct)Marshal.PtrToStructure(intPtr, typeof(LTReadKeyCodeStruct));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(LTReadKeyCodeStruct));
                                 break;
                             case OperationCodeRead.LTReadMac:
-                                destinationStruct = (LTReadMacAddrStruct)Marshal.PtrToStructure(intPtr, typeof(LTReadMacAddrStruct));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(LTReadMacAddrStruct));
                                 break;
                             case OperationCodeRead.LTReadTypeCode:
-                                destinationStruct = (LTReadTypeCodeStruct)Marshal.PtrToStructure(intPtr, typeof(LTReadTypeCodeStruct));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(LTReadTypeCodeStruct));
                                 break;
                             case OperationCodeRead.LTReadReserved:
-                                destinationStruct = (LTReadReservedStruct)Marshal.PtrToStructure(intPtr, typeof(LTReadReservedStruct));
+                                destinationStruct = Marshal.PtrToStructure(intPtr, typeof(LTReadReservedStruct));
                                 break;
                             default:
                                 Logger.Putlog("No such read operation code", LogLevel.ERROR);
@@ -353,13 +353,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     }                    
                     break;
                 case OperationType.UserAccountManagement:
-                    destinationStruct = (Group)Marshal.PtrToStructure(intPtr, typeof(Group));
+                    destinationStruct = Marshal.PtrToStructure(intPtr, typeof(Group));
                     break;
                 case OperationType.FileDownUpload:
                     switch ((OperationCodeFileDownUpload)opCode)
                     {
                         case OperationCodeFileDownUpload.FileUploadStart:
-                            uploadStart = (UploadStart)Marshal.PtrToStructure(intPtr, typeof(UploadStart));
+                            uploadStart = Marshal.PtrToStructure(intPtr, typeof(UploadStart));
                             break;
                         default:
                             break;
@@ -369,7 +369,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     switch ((OperationCodeCommand)opCode)
                     {
                         case OperationCodeCommand.ExecReadGwObject:
-                            destinationStruct = (ReadObjectAttrData)Marshal.PtrToStructure(intPtr, typeof(ReadObjectAttrData));
+                            destinationStruct = Marshal.PtrToStructure(intPtr, typeof(ReadObjectAttrData));
                             break;
                         default:
                             break;
@@ -455,8 +455,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         public bool isConnectionOK;
         void SetIsConnectionOK(int operationResult)
         {
-            if (operationResult == -201 || operationResult == -203 ||
-                operationResult == GlobalVariables.OPRT_ERR_GUIIF || operationResult == -200)
+            if (operationResult == ErrCode.Err_SendDataToYFGW410 || operationResult == ErrCode.Err_RecvDataTimeOut ||
+                operationResult == GlobalVariables.OPRT_ERR_GUIIF || operationResult == ErrCode.Err_SetUpConnection)
             {
                 isConnectionOK = false;
             }
@@ -573,8 +573,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                 if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL)
                 {
-                    UInt32 blockNum = 0;
-                    blockNum = downloadStart.fileSize / downloadStart.blockSize;
+                    UInt32 blockNum = downloadStart.fileSize / downloadStart.blockSize;
                     byte[] dataBlock = new byte[downloadStart.blockSize];
                     UInt32 blockIndex = 0;
                     for (int i = 0; i < blockNum; i++)
@@ -583,8 +582,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         fs.Read(dataBlock, 0, (int)downloadStart.blockSize);
                         blockIndex = (UInt32)(i + 1);
 
-                        byte[] blockIndexArry = new byte[4];
-                        blockIndexArry = BitConverter.GetBytes(blockIndex);
+                        byte[] blockIndexArry = BitConverter.GetBytes(blockIndex);
 
                         byte[] combinedBlockData = new byte[downloadStart.blockSize + 4];
                         Array.Copy(blockIndexArry, 0, combinedBlockData, 0, blockIndexArry.Length);
@@ -605,8 +603,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         fs.Read(dataBlockLeft, 0, (int)(downloadStart.fileSize % downloadStart.blockSize));
                         blockIndex = blockNum + 1;
 
-                        byte[] blockIndexArry = new byte[4];
-                        blockIndexArry = BitConverter.GetBytes(blockIndex);
+                        byte[] blockIndexArry = BitConverter.GetBytes(blockIndex);
 
                         byte[] combinedBlockDataLeft = new byte[downloadStart.fileSize % downloadStart.blockSize + 4];
                         Array.Copy(blockIndexArry, 0, combinedBlockDataLeft, 0, blockIndexArry.Length);
@@ -650,10 +647,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 }
                 if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL)
                 {
-                    UInt32 blockNum = 0;
                     System.IO.MemoryStream ms = new System.IO.MemoryStream();
 
-                    blockNum = ((UploadStart)uploadStart).fileSize / ((UploadStart)uploadStart).blockSize;
+                    UInt32 blockNum = ((UploadStart)uploadStart).fileSize / ((UploadStart)uploadStart).blockSize;
                     for (int i = 0; i < blockNum; i++)
                     {
                         ms.Seek(0, System.IO.SeekOrigin.End);
@@ -743,7 +739,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 writeImageStatus.imageSize = 0;
             }
 
-            rtn = SendPayloadToYFGW410(4, 6, writeImageStatus);
+            rtn = SendPayloadToYFGW410((byte)OperationType.DataToYFGW410, 6, writeImageStatus);
 
             if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL && imageData != null)
             {
@@ -759,7 +755,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     byte[] statusAndData = new byte[Marshal.SizeOf(writeImageBinary) + imageReadWriteSize];
                     Array.Copy(status, 0, statusAndData, 0, status.Length);
                     Array.Copy(imageData, writeImageBinary.hadWriteBinarySize, statusAndData, status.Length, imageReadWriteSize);
-                    rtn = SendPayloadToYFGW410(4, 7, statusAndData);
+                    rtn = SendPayloadToYFGW410((byte)OperationType.DataToYFGW410, (byte)OperationCodeWrite.WriteImageBinary, statusAndData);
 
                     if (rtn != (int)GlobalVariables.ResultCode.OPRT_CMPL)
                     {
@@ -778,7 +774,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     Array.Copy(status, 0, statusAndData, 0, status.Length);
                     Array.Copy(imageData, writeImageBinary.hadWriteBinarySize, statusAndData, status.Length, imageSize % imageReadWriteSize);
 
-                    rtn = SendPayloadToYFGW410(4, 7, statusAndData);
+                    rtn = SendPayloadToYFGW410((byte)OperationType.DataToYFGW410, (byte)OperationCodeWrite.WriteImageBinary, statusAndData);
                 }
             }
 
@@ -793,7 +789,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 readImageStatus.imageEntityID = (UInt16)imageIndex;
 
-                rtn = SendRecvPayloadToYFGW410(3, 13,
+                rtn = SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.ReadImageStatus,
                             readImageStatus, ref readImageStatusResponse);
 
                 if (rtn == (int)GlobalVariables.ResultCode.OPRT_CMPL && ((ReadImageStatusResponse)readImageStatusResponse).imageSize != 0)
@@ -810,7 +806,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         readImageBinary.hadReadBinarySize = (UInt32)(i * imageReadWriteSize);
                         readImageBinary.requireReadBinarySize = imageReadWriteSize;
 
-                        DownloadDataToByteStream(NewTransactionID(), 3, 14, readImageBinary);
+                        DownloadDataToByteStream(NewTransactionID(), (byte)OperationType.DataFromYFGW410, 14, readImageBinary);
 
                         rtn = communicator.SendDataToYF410(payloadToSend);
 
@@ -846,7 +842,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         readImageBinary.hadReadBinarySize = (UInt32)(blockNum * imageReadWriteSize);
                         readImageBinary.requireReadBinarySize = (UInt32)imageSize % imageReadWriteSize;
 
-                        DownloadDataToByteStream(NewTransactionID(), 3, 14, readImageBinary);
+                        DownloadDataToByteStream(NewTransactionID(), (byte)OperationType.DataFromYFGW410, 14, readImageBinary);
 
                         rtn = communicator.SendDataToYF410(payloadToSend);
 
@@ -887,22 +883,22 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             Logger.Putlog("GUIIF return code : " + guiifCode, LogLevel.ERROR);
             if (guiifCode == GlobalVariables.OPRT_CMPL_GUIIF)
             {
-                return 0;
+                return ErrCode.Ret_OK;
             }
 
             byte tmp = (byte)((guiifCode / 10) * 10);
             switch (tmp)
             {
                 case 10:
-                    return 103;
+                    return ErrCode.ErrCodePasswordInputError103;
                 case 20:
-                    return 105;
+                    return ErrCode.ErrCodeAuthorityError105;
                 case 40:
-                    return 908;
+                    return ErrCode.ErrCodeDataError908;
                 case 50:
-                    return 906;
+                    return ErrCode.ErrCodeYFGW410AccessError906;
                 case 60:
-                    return 1001;
+                    return ErrCode.ErrorOperationExclue1001;
                 default:
                     break;
             }
@@ -910,15 +906,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             switch (guiifCode)
             {
                 case 31:
-                    return 106;
+                    return ErrCode.UserNameDup_Err106;
                 case 32:
-                    return 107;
+                    return ErrCode.CanotAddMoreUsers_Err107;
                 case 0x53:
-                    return 1001;
+                    return ErrCode.ErrorOperationExclue1001;
                 case 0x54:
-                    return 901;
+                    return ErrCode.ErrCodeYFGW410VersionError901;
                 case 0x55:
-                    return 1019;
+                    return ErrCode.ErrorLoginUserExceed1019;
                 case 0x5A:
                 case 0x5B:
                 case 0x5C:
