@@ -33,9 +33,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// Same four-field match as CFCompare, but against loose values so callers without a
         /// cfFiles can use it.
         /// </summary>
-        static public bool IsObjBelongToSameCF(cfObjsForDB obj, string vendor, string model, ushort nDevRev, byte ncfDev)
+        static public bool IsObjBelongToSameCF(cfObjsForDB obj, string vendor, string model, ushort nDevRev, byte nCfRev)
         {
-            if (obj.CF_Vendor == vendor && obj.CF_Model == model && obj.nDevRev == nDevRev && obj.nCfRev == ncfDev)
+            if (obj.CF_Vendor == vendor && obj.CF_Model == model && obj.nDevRev == nDevRev && obj.nCfRev == nCfRev)
                 return true;
             else
                 return false;

@@ -109,8 +109,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 // The largest 4-byte count is 4294967295 seconds, about 136 years, which stays
                 // inside the DateTime range, so this catch path is only reached by way of the
                 // library call.
-                DateTime utcTime = origin.AddSeconds(result);
-                return utcTime;
+                return origin.AddSeconds(result);
             }
             catch (ArgumentOutOfRangeException ex)
             {

@@ -12,8 +12,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 if ((offset + 3) <= (temp.Length-1))
                 {
-                    UInt32 tempUint = (UInt32)(temp[0 + offset]) | ((UInt32)temp[1 + offset]) << 8 | ((UInt32)temp[2 + offset]) << 16 | ((UInt32)temp[3 + offset]) << 24;
-                    return tempUint;
+                    return (UInt32)temp[0 + offset] | ((UInt32)temp[1 + offset]) << 8 | ((UInt32)temp[2 + offset]) << 16 | ((UInt32)temp[3 + offset]) << 24;
                 }
                 else
                 {
